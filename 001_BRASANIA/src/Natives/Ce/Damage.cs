@@ -1,0 +1,196 @@
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using Reloaded.Hooks;
+using Reloaded.Hooks.Definitions;
+using Reloaded.Hooks.Definitions.X86;
+using BRASANIA.Warcraft3;
+using BRASANIA.Warcraft3.Jass;
+using BRASANIA.Warcraft3.Jass.Enums;
+using BRASANIA.Warcraft3.Jass.Primitives;
+using BRASANIA.Warcraft3.Native;
+using BRASANIA.Warcraft3.Native.Raw;
+
+namespace BRASANIA.Natives.Ce;
+
+internal partial class Damage
+{
+    /// <summary>
+    /// These ids are registered with customEvents in the constructor so that scripts can subscribe
+    /// to them.
+    /// </summary>
+    public const JassUnitEvent EVENT_UNIT_DAMAGING = (JassUnitEvent) 314;
+    public const JassPlayerUnitEvent EVENT_PLAYER_UNIT_DAMAGED = (JassPlayerUnitEvent) 308;
+    public const JassPlayerUnitEvent EVENT_PLAYER_UNIT_DAMAGING = (JassPlayerUnitEvent) 315;
+    
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate DamageTypeIndex GetEventDamageTypePrototype();
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate WeaponSound GetEventWeaponTypePrototype();
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate AttackType GetEventAttackTypePrototype();
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate DamageType GetEventDamageTypesPrototype();
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate JassHandle GetEventAttackFlagsPrototype();
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate JassBoolean GetEventIsAttackPrototype();
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate JassBoolean GetEventIsRangedPrototype();
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate JassBoolean SetEventDamageTypePrototype(DamageTypeIndex damageTypeIndex);
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate JassBoolean SetEventWeaponTypePrototype(WeaponSound weaponSound);
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate JassBoolean SetEventAttackTypePrototype(AttackType attackType);
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate JassBoolean SetEventDamageTypesPrototype(DamageType damageType);
+
+    /// <summary>
+    /// These hooks are held in fields so their OriginalFunction stays callable from the detours.
+    /// </summary>
+    private readonly IHook<GetEventDamageSourcePrototype> GetEventDamageSourceHook;
+    private readonly IHook<GetEventDamagePrototype> GetEventDamageHook;
+    private readonly IHook<BlzSetEventDamagePrototype> BlzSetEventDamageHook;
+    private readonly IHook<CUnit__DealDamagePrototype> CUnit__DealDamageHook;
+    private readonly IHook<CUnit__DispatchDamagedEventPrototype> CUnit__DispatchDamagedEventHook;
+    
+    private readonly CustomEvents customEvents;
+    
+    /// <summary>
+    /// The stack holds one entry per damage call still in progress. Damage dealt from inside a
+    /// damaging event pushes a new entry, so TryPeek always sees the innermost call.
+    /// </summary>
+    private readonly Stack<DamageEventData> eventDataStack = new();
+
+    /// <summary>
+    /// Hooks are activated before the natives and events are registered.
+    /// </summary>
+    public unsafe Damage(ReloadedHooks hooks, INativeManager nativeManager, CustomEvents customEvents)
+    {
+        GetEventDamageSourceHook =
+            hooks.CreateHook<GetEventDamageSourcePrototype>(GetEventDamageSource,
+                Addresses.GetEventDamageSource.ToInt64()).Activate();
+        GetEventDamageHook = hooks.CreateHook<GetEventDamagePrototype>(GetEventDamage,
+            Addresses.GetEventDamage.ToInt64()).Activate();
+        BlzSetEventDamageHook =
+            hooks.CreateHook<BlzSetEventDamagePrototype>(SetEventDamage, Addresses.BlzSetEventDamage.ToInt64())
+                .Activate();
+        // The target is a module-relative offset, resolved through Module.ToModule.
+        CUnit__DealDamageHook =
+            hooks.CreateHook<CUnit__DealDamagePrototype>(CUnit__DealDamage,
+                Module.ToModule(0x6677C0u).ToInt64()).Activate();
+        CUnit__DispatchDamagedEventHook = hooks.CreateHook<CUnit__DispatchDamagedEventPrototype>(
+                CUnit__DispatchDamagedEvent,
+                Module.ToModule(0x68B2A0u).ToInt64())
+            .Activate();
+
+        // The "Ce" natives are bound through the same deferred BindNatives callback as the "EX"
+        // ones.
+        nativeManager.BindNatives += binder =>
+        {
+            binder.BindNative(new GetEventDamageTypesPrototype(GetEventDamageTypes), "Ce", "GetEventDamageTypes", 
+                "()Hdamagetypes;");
+            binder.BindNative(new SetEventDamageTypesPrototype(SetEventDamageTypes), "Ce", "SetEventDamageTypes", 
+                "(Hdamagetypes;)B");
+            binder.BindNative(new GetEventAttackFlagsPrototype(GetEventAttackFlags), "Ce", "GetEventAttackFlags", 
+                "()Hattackflags;");
+            binder.BindNative(new GetEventIsRangedPrototype(GetEventIsRanged), "Ce", "GetEventIsRanged", 
+                "()B");
+        };
+
+        this.customEvents = customEvents;
+        
+        // The events must be allowed here before DispatchUnitEvent and DispatchPlayerUnitEvent are
+        // used in the detours.
+        this.customEvents.Allow(EVENT_UNIT_DAMAGING);
+        this.customEvents.Allow(EVENT_PLAYER_UNIT_DAMAGED);
+        this.customEvents.Allow(EVENT_PLAYER_UNIT_DAMAGING);
+    }
+
+    /// <summary>
+    /// The stack keeps pointers into the game's memory, so an entry is only meaningful while its
+    /// DealDamage call is running.
+    /// </summary>
+    private unsafe struct DamageEventData
+    {
+        public CUnit* Target;
+        public DamageData* Data;
+    }
+
+    /// <summary>
+    /// The thiscall convention makes self arrive in ECX, matching the game's member function.
+    /// </summary>
+    [Function(CallingConventions.MicrosoftThiscall)]
+    private unsafe delegate float* CUnit__DealDamagePrototype(CUnit* self, float* damage, DamageData* damageData, int a4, int a5);
+ 
+    [Function(CallingConventions.MicrosoftThiscall)]
+    private unsafe delegate void CUnit__DispatchDamagedEventPrototype(CUnit* self, float* damage, CUnit* source);
+    
+    /// <summary>
+    /// The detour raises the damaging events before the game applies damage, then calls the
+    /// original.
+    /// </summary>
+    private unsafe float* CUnit__DealDamage(CUnit* self, float* damageDealt, DamageData* damageData, int a4, int a5)
+    {
+        // A dead target gets its damage zeroed and returned at once. No events fire and nothing is
+        // pushed.
+        if (self->Flags1.HasFlag(UnitFlags1.Dead))
+        {
+            *damageDealt = 0;
+            return damageDealt;
+        }
+
+        // The push must come before dispatch, so that handlers and the damaged hook can reach this
+        // call's DamageData.
+        eventDataStack.Push(new()
+        {
+            Target = self,
+            Data = damageData
+        });
+        
+        var owner = CGameWar3.Current->GetPlayerFromId(self->GetOwnerId());
+        
+        // A unit with no resolvable owner gets no player event, but the unit event still fires.
+        if (owner != null)
+        {
+            customEvents.DispatchPlayerUnitEvent(owner, EVENT_PLAYER_UNIT_DAMAGING, self);
+        }
+        
+        customEvents.DispatchUnitEvent(self, EVENT_UNIT_DAMAGING);
+
+        // The pop happens only after the original returns, because the damaged event is raised
+        // from inside it and needs this entry on top.
+        var original = CUnit__DealDamageHook.OriginalFunction(self, damageDealt, damageData, a4, a5);
+        
+        eventDataStack.Pop();
+
+        return original;
+    }
+
+    private unsafe void CUnit__DispatchDamagedEvent(CUnit* self, float* damage, CUnit* source)
+    {
+        var owner = CGameWar3.Current->GetPlayerFromId(self->GetOwnerId());
+
+        // If no DealDamage call is in progress, the stack is empty and the amount is passed
+        // through untouched.
+        if (owner != null && eventDataStack.TryPeek(out var unitDamagingEventData))
+        {
+            customEvents.DispatchPlayerUnitEvent(owner, EVENT_PLAYER_UNIT_DAMAGED, self);
+
+            // This is being restored here, because you may change the value within the EVENT_UNIT_DAMAGED event
+            *damage = unitDamagingEventData.Data->Amount;
+        }
+        
+        CUnit__DispatchDamagedEventHook.OriginalFunction(self, damage, source);
+    }
+}

@@ -1,0 +1,20 @@
+using System.Runtime.InteropServices;
+using Reloaded.Hooks.Definitions;
+using Reloaded.Hooks.Definitions.X86;
+using NativeArg0Type = BRASANIA.Warcraft3.Jass.Types.JassTrigger;
+using NativeArg0WrapperType = BRASANIA.Warcraft3.Jass.Types.JassTrigger;
+
+namespace BRASANIA.Warcraft3;
+
+public static partial class Native
+{
+	public static partial class Raw
+	{
+		/// <summary>
+		/// Returns nothing and takes one trigger handle. Cdecl is kept on both attributes.
+		/// </summary>
+		[Function(CallingConventions.Cdecl)]
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void DestroyTriggerPrototype(NativeArg0WrapperType whichTrigger);
+	}
+}

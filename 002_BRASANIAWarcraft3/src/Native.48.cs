@@ -1,0 +1,20 @@
+using System.Runtime.InteropServices;
+using Reloaded.Hooks.Definitions;
+using Reloaded.Hooks.Definitions.X86;
+using NativeArg0Type = BRASANIA.Warcraft3.Jass.Primitives.JassBoolean;
+using NativeArg0WrapperType = BRASANIA.Warcraft3.Jass.Primitives.JassBoolean;
+
+namespace BRASANIA.Warcraft3;
+
+public static partial class Native
+{
+	public static partial class Raw
+	{
+		/// <summary>
+		/// Returns nothing and takes one boolean flag. Cdecl is kept on both attributes.
+		/// </summary>
+		[Function(CallingConventions.Cdecl)]
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void DisplayCineFilterPrototype(NativeArg0WrapperType flag);
+	}
+}

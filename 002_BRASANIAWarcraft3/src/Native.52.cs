@@ -1,0 +1,29 @@
+using System.Runtime.InteropServices;
+using Reloaded.Hooks.Definitions;
+using Reloaded.Hooks.Definitions.X86;
+using NativeArg0Type = BRASANIA.Warcraft3.Jass.Types.JassPlayer;
+using NativeArg0WrapperType = BRASANIA.Warcraft3.Jass.Types.JassPlayer;
+using NativeArg1Type = BRASANIA.Warcraft3.Jass.Primitives.JassReal;
+using NativeArg1WrapperType = BRASANIA.Warcraft3.Jass.Primitives.JassRealArg;
+using NativeArg2Type = BRASANIA.Warcraft3.Jass.Primitives.JassReal;
+using NativeArg2WrapperType = BRASANIA.Warcraft3.Jass.Primitives.JassRealArg;
+using NativeArg3Type = BRASANIA.Warcraft3.Jass.Primitives.JassReal;
+using NativeArg3WrapperType = BRASANIA.Warcraft3.Jass.Primitives.JassRealArg;
+using NativeArg4Type = BRASANIA.Warcraft3.Jass.Primitives.JassString;
+using NativeArg4WrapperType = BRASANIA.Warcraft3.Jass.Primitives.JassStringArg;
+
+namespace BRASANIA.Warcraft3;
+
+public static partial class Native
+{
+	public static partial class Raw
+	{
+		/// <summary>
+		/// This has the same five-argument shape and order as the "from player" variant: player, x,
+		/// y, duration, message. Keep the two in step if the wrappers change.
+		/// </summary>
+		[Function(CallingConventions.Cdecl)]
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void DisplayTimedTextToPlayerPrototype(NativeArg0WrapperType toPlayer, NativeArg1WrapperType x, NativeArg2WrapperType y, NativeArg3WrapperType duration, NativeArg4WrapperType message);
+	}
+}
