@@ -1,7 +1,5 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Reloaded.Hooks.Definitions.Structs;
-using Serilog;
 
 namespace BRASANIA.Warcraft3;
 

@@ -1,7 +1,5 @@
 using System.Runtime.InteropServices;
 using Reloaded.Hooks.Definitions.X86;
-using Serilog;
-using Vanara.PInvoke;
 using BRASANIA.Warcraft3.Jass;
 using BRASANIA.Warcraft3.Jass.Enums;
 using BRASANIA.Warcraft3.Jass.Primitives;

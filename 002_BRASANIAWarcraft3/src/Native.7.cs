@@ -1,5 +1,3 @@
-using BRASANIA.Warcraft3.Common;
-using BRASANIA.Warcraft3.Hacks;
 using BRASANIA.Warcraft3.Jass;
 using BRASANIA.Warcraft3.Jass.Enums;
 using BRASANIA.Warcraft3.Jass.Primitives;

@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using Reloaded.Hooks.Definitions;
 using Reloaded.Hooks.Definitions.X86;
-using Vanara.PInvoke;
 using BRASANIA.Warcraft3.Jass;
 using BRASANIA.Warcraft3.Jass.Enums;
 using BRASANIA.Warcraft3.Jass.Primitives;

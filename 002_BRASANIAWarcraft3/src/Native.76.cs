@@ -1,10 +1,9 @@
 using Reloaded.Hooks.Definitions;
 using Reloaded.Hooks.Definitions.X86;
 using System.Runtime.InteropServices;
-using static BRASANIA.Warcraft3.Jass.Types;
-using static BRASANIA.Warcraft3.Jass.Primitives;
-using static BRASANIA.Warcraft3.Jass.Enums;
-using Serilog;
+using BRASANIA.Warcraft3.Jass.Types;
+using BRASANIA.Warcraft3.Jass.Primitives;
+using BRASANIA.Warcraft3.Jass.Enums;
 
 namespace BRASANIA.Warcraft3;
 

@@ -10,7 +10,7 @@ using Primitives = Jass.Primitives;
 /// function's parameters and return type so it can be bound to a native address and called, or used
 /// as the signature of a hook.
 /// </summary>
-public static class Native
+public static partial class Native
 {
     /// <summary>
     /// Every delegate in this class carries two calling-convention attributes.
@@ -19,7 +19,7 @@ public static class Native
     /// same convention, or a call and a hook on the same address will disagree about who cleans the
     /// stack.
     /// </summary>
-    public static class Raw
+    public static partial class Raw
     {
         /// <summary>
         /// Real parameters use JassRealArg and real results use JassRealRet; keep the two apart

@@ -1,4 +1,3 @@
-using Vanara.PInvoke;
 using BRASANIA.Warcraft3.Jass.Enums;
 using BRASANIA.Warcraft3.Jass.Primitives;
 using BRASANIA.Warcraft3.Jass.Types;

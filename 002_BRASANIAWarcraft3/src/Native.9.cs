@@ -1,9 +1,7 @@
 using System.Buffers;
 using BRASANIA.Warcraft3.Jass.Primitives;
 using Reloaded.Hooks.Definitions;
-using Reloaded.Hooks.Definitions.Structs;
 using Reloaded.Hooks.Definitions.X86;
-using Serilog;
 using BRASANIA.Warcraft3.Jass.Enums;
 using BRASANIA.Warcraft3.Jass.Types;
 using static BRASANIA.Warcraft3.Jass.Enums.JassAiDifficulty;

@@ -1,5 +1,3 @@
-using BRASANIA.Warcraft3.Extensions;
-using BRASANIA.Warcraft3.Jass.Common;
 using BRASANIA.Warcraft3.Jass.Enums;
 using BRASANIA.Warcraft3.Jass.Primitives;
 using BRASANIA.Warcraft3.Jass.Types;

@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;
-using Vanara.PInvoke;
 
 namespace BRASANIA.Warcraft3;
 

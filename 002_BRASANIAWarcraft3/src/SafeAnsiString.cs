@@ -32,6 +32,12 @@ public class SafeAnsiString : SafeHandle
 
     public override bool IsInvalid => handle == nint.Zero;
 
+    protected override bool ReleaseHandle()
+    {
+        Marshal.FreeHGlobal(handle);
+        return true;
+    }
+
     /// <summary>
     /// Reads from the native copy, so characters that cannot be mapped to ANSI come back as they
     /// were converted, not as the original text.

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-using Vanara.PInvoke;
 
 namespace BRASANIA.Warcraft3.Jass;
 

@@ -1,0 +1,9 @@
+using System;
+
+namespace BRASANIA.Warcraft3.Jass.Enums;
+
+[Serializable]
+[JassType("Hplayerunitevent;")]
+public enum JassPlayerUnitEvent
+{
+}
