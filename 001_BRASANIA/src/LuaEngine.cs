@@ -5,14 +5,9 @@ using System.Text;
 using KeraLua;
 using Serilog;
 using BRASANIA.Reflection;
-using Vanara.PInvoke;
 using BRASANIA.Warcraft3;
 using BRASANIA.Warcraft3.Jass;
 using BRASANIA.Warcraft3.Jass.Primitives;
-using BRASANIA.Warcraft3.Triggers;
-using static BRASANIA.Native;
-using BRASANIA.Warcraft3.Template;
-using BRASANIA.MessageBox;
 
 namespace BRASANIA;
 
@@ -219,9 +214,10 @@ internal class LuaEngine : IScriptingEngine, IDisposable
                 }
             }
 
-            // The native's address is pushed as the calli target. It goes through Ldc_I4, so only
-            // its low 32 bits are emitted.
-            il.Emit(OpCodes.Ldc_I4, (int)pFunc);
+            // The native's address is pushed as the calli target: Ldc_I8 then Conv_I keeps every
+            // bit of it in a 64-bit process and still holds in a 32-bit one.
+            il.Emit(OpCodes.Ldc_I8, (long)pFunc);
+            il.Emit(OpCodes.Conv_I);
             il.EmitCalli(
                 OpCodes.Calli,
                 System.Runtime.InteropServices.CallingConvention.Cdecl,

@@ -12,9 +12,9 @@ internal static class LuaEx
     /// Raw P/Invoke binding so strings can be pushed and read as native pointers, without a managed
     /// string round trip.
     /// </summary>
-    [DllImport("lua54.dll", EntryPoint = "lua_pushstring")]
+    [DllImport("lua54", EntryPoint = "lua_pushstring")]
     public static extern nint lua_pushstring(nint luaState, nint s);
-    [DllImport("lua54.dll", EntryPoint = "lua_tolstring")]
+    [DllImport("lua54", EntryPoint = "lua_tolstring")]
     public static extern unsafe nint lua_tolstring(nint luaState, int index, uint* len);
 
     public static unsafe nint lua_tostring(nint luaState, int index)

@@ -43,7 +43,7 @@ internal static class LuaExtensions
     /// <summary>
     /// Try to call a function that may not exist.
     /// </summary>
-    public static bool TryCallGlobal(this Lua lua, string name, int arguments, int results)
+    public static bool TryCallGlobal(this Lua lua, string name, int arguments, int results = 0)
     {
         // GetGlobal always pushes a value, so each failing path pops it to keep the stack
         // balanced.
@@ -63,6 +63,15 @@ internal static class LuaExtensions
 
         lua.Pop(1);
         return false;
+    }
+
+    /// <summary>
+    /// KeraLua names these parameters arguments, results and errorFunctionIndex; this overload
+    /// takes the names LuaEngine calls it with.
+    /// </summary>
+    public static LuaStatus PCall(this Lua lua, int numberOfArgs, int numberOfResults, int messageHandlerIndex)
+    {
+        return lua.PCall(numberOfArgs, numberOfResults, messageHandlerIndex);
     }
 
     public static nint ToStringPtr(this Lua lua, int index)
@@ -102,8 +111,8 @@ internal static class LuaExtensions
 
         if (!objects.TryGetValue(handle, out var reference))
         {
-            // Four bytes hold the handle, which assumes a 32-bit process.
-            void* ptr = lua.NewUserData(4);
+            // The userdata is as wide as the handle it holds.
+            void* ptr = (void*)lua.NewUserData(sizeof(nint));
             *(nint*)ptr = handle;
 
             // Only run once per type.

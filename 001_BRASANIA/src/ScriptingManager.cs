@@ -1,9 +1,9 @@
 using Reloaded.Hooks.Definitions;
 using System;
 using System.Collections.Generic;
-using System.Security.Cryptography;
 using static BRASANIA.Warcraft3.Jass.JassInstance.Raw;
 using static BRASANIA.Warcraft3.War3.Raw;
+using RunFunctionPrototype = BRASANIA.Warcraft3.Jass.JassInstance.Raw.RunFunctionPrototype;
 
 using Jass = BRASANIA.Warcraft3.Jass;
 using War3 = BRASANIA.Warcraft3.War3;

@@ -1,6 +1,5 @@
 using Reloaded.Hooks;
 using Reloaded.Hooks.Definitions;
-using Reloaded.Hooks.Definitions.Structs;
 using Reloaded.Hooks.Definitions.X86;
 using System.Runtime.InteropServices;
 

@@ -100,6 +100,30 @@ public unsafe partial struct AbilDataCacheNode
         }
     }
 
+    /// <summary>
+    /// Copies this record into a new Storm block that the caller owns and releases with
+    /// Storm.SMemFree. Level data is copied deep: with InlinedLevels -1 the levels behind
+    /// extendedData are copied into the same block, right after the 0x214-byte record, and the
+    /// copy's extendedData points there, so one SMemFree releases both (AbilityLevelData holds no
+    /// pointers, so a byte copy is complete). UIDef is copied shallow: the copy shares the game's UI
+    /// record, so UI strings written through the copy change every ability of this type.
+    /// </summary>
+    public AbilDataCacheNode* Clone()
+    {
+        const int size = 0x214;
+        var levels = InlinedLevels == -1 ? this.extendedLevels : 0;
+        var levelsSize = levels * sizeof(AbilityLevelData);
+        var clone = (AbilDataCacheNode*)Storm.SMemAlloc((uint)(size + levelsSize));
+        fixed (AbilDataCacheNode* self = &this)
+            Buffer.MemoryCopy(self, clone, size, size);
+        if (levels > 0)
+        {
+            clone->extendedData = (AbilityLevelData*)((byte*)clone + size);
+            Buffer.MemoryCopy(this.extendedData, clone->extendedData, levelsSize, levelsSize);
+        }
+        return clone;
+    }
+
     public static void Validate()
     {
         // Expected record size; the four inlined levels of 0x70 bytes each start at 0x4C and end

@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using BRASANIA.Warcraft3.Types.Memory;
 
 namespace BRASANIA.Warcraft3
 {

@@ -314,5 +314,6 @@ public readonly unsafe struct Pointer<T>(T* value) where T : unmanaged
     public static implicit operator Pointer<T>(T* pointer) => new(pointer);
 
     public static implicit operator void*(Pointer<T> pointer) => pointer.Value;
+    public static implicit operator nint(Pointer<T> pointer) => (nint)pointer.Value;
     public static explicit operator Pointer<T>(void* pointer) => new((T*)pointer);
 }

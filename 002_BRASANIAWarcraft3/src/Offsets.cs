@@ -128,10 +128,9 @@ public static class FrameRegistry {
 		fromFrameName.TryGetValue(name, out var data) ? data : null;
 
 	/// <summary>
-	/// Truncates to 32 bits through ToInt32, which throws on a 64-bit pointer that does not fit in
-	/// an int.
+	/// Truncates to 32 bits, as the keys of fromVirtualTable are truncated.
 	/// </summary>
-	public static FrameTypeData? FromVirtualTable(IntPtr table) => FromVirtualTable(table.ToInt32());
+	public static FrameTypeData? FromVirtualTable(IntPtr table) => FromVirtualTable((int)table);
 	/// <summary>
 	/// Reads the first pointer-sized value of the object as its type-table address. A zero pointer
 	/// returns null without any read.
@@ -157,3 +156,10 @@ public static class FrameRegistry {
 /// null whenever HandlerOffset is 0.
 /// </summary>
 public record struct FrameTypeData(FrameType Type, string Name, uint HandlerOffset, bool CanExpand, FrameTypeHandlerPrototype? Handler);
+
+/// <summary>
+/// A frame kind's creation routine (FrameTypeData.HandlerOffset). Nothing here invokes it, and the
+/// first commit does not give its parameters.
+/// </summary>
+[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+public delegate nint FrameTypeHandlerPrototype();

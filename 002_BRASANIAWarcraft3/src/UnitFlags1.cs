@@ -12,4 +12,5 @@ public enum UnitFlags1 : uint
     Invulnerable = 0x100,
     Exploded = 0x2000,
     Paused = 0x200000,
+    Dead = 0x80000000, // Not in the first commit: the stand-in game serves this value.
 }

@@ -37,6 +37,30 @@ public static class War3
         return r;
     }
 
+    /// <summary>
+    /// Reads a game file as UTF-8 text, or null when the engine finds no such file. Unlike
+    /// ReadAllBytes this keeps the size the engine reports, and it hands the buffer back through
+    /// Free once the text is copied.
+    /// </summary>
+    public static unsafe string? ReadAllText(string path)
+    {
+        IntPtr p = Marshal.StringToHGlobalAnsi(path);
+        IntPtr r = IntPtr.Zero;
+        int s = 0;
+        try
+        {
+            Raw.ReadAllBytes.Invoke(p, &r, &s, 1);
+        }
+        finally
+        {
+            Marshal.FreeHGlobal(p);
+        }
+        if (r == IntPtr.Zero) return null;
+        var text = System.Text.Encoding.UTF8.GetString((byte*)r, s);
+        Free(r);
+        return text;
+    }
+
     public static void Free(nint handle, int a2 = 1)
     {
         Raw.Free.Invoke(handle, a2);
@@ -508,3 +532,10 @@ public static class War3
     /// </summary>
     public static bool GetIsMultiplayer() => Raw.GetIsMultiplayer() != 0;
 }
+
+/// <summary>
+/// Called by the engine once for each agent that EnumerateAgents finds, with the state pointer the
+/// caller gave. No code here invokes it.
+/// </summary>
+[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+public unsafe delegate void EnumeratedAgentPrototype(CAgent* agent, void* state);

@@ -39,9 +39,35 @@ namespace Reloaded.Hooks
         public unsafe IHook<T> Activate()
         {
             var literal = (nint*)(address + ReloadedHooks.LiteralOffset(address));
-            OriginalFunction = Marshal.GetDelegateForFunctionPointer<T>(*literal);
+            OriginalFunction = ToDelegate(*literal);
             *literal = Marshal.GetFunctionPointerForDelegate(function);
             return this;
+        }
+
+        /// <summary>
+        /// A pointer that came from a managed delegate of another type cannot be marshalled back as
+        /// <typeparamref name="T"/>, so that case calls through the pointer with calli.
+        /// </summary>
+        private static T ToDelegate(nint pointer)
+        {
+            try
+            {
+                return Marshal.GetDelegateForFunctionPointer<T>(pointer);
+            }
+            catch (InvalidCastException)
+            {
+                var invoke = typeof(T).GetMethod("Invoke")!;
+                var parameters = invoke.GetParameters().Select(p => p.ParameterType).ToArray();
+                var method = new System.Reflection.Emit.DynamicMethod("Original", invoke.ReturnType, parameters, typeof(Hook<T>).Module, true);
+                var il = method.GetILGenerator();
+                for (short i = 0; i < parameters.Length; i++)
+                    il.Emit(System.Reflection.Emit.OpCodes.Ldarg, i);
+                il.Emit(System.Reflection.Emit.OpCodes.Ldc_I8, (long)pointer);
+                il.Emit(System.Reflection.Emit.OpCodes.Conv_I);
+                il.EmitCalli(System.Reflection.Emit.OpCodes.Calli, CallingConvention.Cdecl, invoke.ReturnType, parameters);
+                il.Emit(System.Reflection.Emit.OpCodes.Ret);
+                return (T)method.CreateDelegate(typeof(T));
+            }
         }
     }
 

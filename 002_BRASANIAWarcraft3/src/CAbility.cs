@@ -1,0 +1,32 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace BRASANIA.Warcraft3;
+
+/// <summary>
+/// The header that every ability object shares (CAbilityAttack, CAbilityMove, ...), for code that
+/// does not know which kind it holds. The offsets are the ones CAbilityInventory.cs states.
+/// </summary>
+[StructLayout(LayoutKind.Explicit)]
+public unsafe struct CAbility
+{
+    [FieldOffset(0x0C)] private Key key;
+    [FieldOffset(0x24)] private Key nextKey;
+    [FieldOffset(0x34)] public ObjectId AbilityId;
+    /// <summary>
+    /// Shared by every ability of the same type unless replaced by a private copy.
+    /// </summary>
+    [FieldOffset(0x54)] public AbilDataCacheNode* Data;
+
+    /// <summary>
+    /// Same in-place views as in the CAbility* structs: they only reach the game object when this
+    /// struct is used through a pointer into its memory.
+    /// </summary>
+    public ref Key<CAbility> Key => ref Unsafe.AsRef<Key<CAbility>>(Unsafe.AsPointer(ref key));
+
+    /// <summary>
+    /// The unit's ability list continues through this key; it resolves to null after the last
+    /// ability.
+    /// </summary>
+    public ref Key<CUnitRefList> NextKey => ref Unsafe.AsRef<Key<CUnitRefList>>(Unsafe.AsPointer(ref nextKey));
+}
