@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using Reloaded.Hooks.Definitions.X86;
 
 namespace BRASANIA.Warcraft3;
 
@@ -43,6 +44,36 @@ public unsafe struct CGameUI
 
     [FieldOffset(0x248)]
     public CFrame* Minimap; // Not in the first commit: the stand-in game serves this value.
+
+    /// <summary>
+    /// Null while the map shows no multiboard; Frame places it (UpdateMultiboardPosition).
+    /// </summary>
+    [FieldOffset(0x250)]
+    public CFrame* Multiboard; // Not in the first commit: the stand-in game serves this value.
+
+    [FieldOffset(0x258)]
+    public CFrame* TimerDialog; // Not in the first commit: the stand-in game serves this value.
+
+    public static class Addresses
+    {
+        public static readonly nint CGameUI__GetOriginFrame = Module.ToModule(0x1210400); // Not in the first commit: the stand-in game serves this value.
+    }
+
+    public static class Raw
+    {
+        /// <summary>
+        /// One of the game UI's own frames: originFrame is the script's origin frame type (1 for
+        /// the command buttons, 8 for the minimap, 17 for the world frame, ...; 0, the game UI
+        /// itself, is not asked for) and index picks one of several, e.g. 0 to 11 for the command
+        /// buttons. Null when there is no such frame.
+        /// </summary>
+        [Function(CallingConventions.MicrosoftThiscall)]
+        [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
+        public unsafe delegate CFrame* CGameUI__GetOriginFramePrototype(CGameUI* gameUI, int originFrame, int index);
+
+        public static readonly CGameUI__GetOriginFramePrototype CGameUI__GetOriginFrame =
+            Marshal.GetDelegateForFunctionPointer<CGameUI__GetOriginFramePrototype>(Addresses.CGameUI__GetOriginFrame);
+    }
 
     /// <summary>
     /// Reads the game UI pointer the engine keeps at War3.Addresses.CGameUIObject, null while there

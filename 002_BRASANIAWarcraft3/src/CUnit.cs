@@ -26,6 +26,32 @@ public unsafe struct CUnit
     [FieldOffset(0x28)]
     public Key<CUnitRefList> AbilitiesKey; // Not in the first commit: the stand-in game serves this value.
 
+    /// <summary>
+    /// Fields that UnitFields reaches for the unit field natives. Name is a C string in Storm
+    /// memory.
+    /// </summary>
+    [FieldOffset(0x30)]
+    public int HideMinimapDisplay; // Not in the first commit: the stand-in game serves this value.
+
+    [FieldOffset(0x34)]
+    public int Level; // Not in the first commit: the stand-in game serves this value.
+
+    [FieldOffset(0x38)]
+    public float HitPointsRegenerationRate; // Not in the first commit: the stand-in game serves this value.
+
+    [FieldOffset(0x40)]
+    public nint Name; // Not in the first commit: the stand-in game serves this value.
+
+    /// <summary>
+    /// The unit's first and second attack; 0x18 bytes each leaves room for UnitWeapon in a 64-bit
+    /// process.
+    /// </summary>
+    [FieldOffset(0x48)]
+    public UnitWeapon Weapon0; // Not in the first commit: the stand-in game serves this value.
+
+    [FieldOffset(0x60)]
+    public UnitWeapon Weapon1; // Not in the first commit: the stand-in game serves this value.
+
     public static class Addresses
     {
         public static readonly nint CUnit__GetAbilityById = Module.ToModule(0x1200700); // Not in the first commit: the stand-in game serves this value.
@@ -70,6 +96,22 @@ public unsafe struct CUnit
     }
 
     public int GetOwnerId() => OwnerId;
+
+    /// <summary>
+    /// Weapon index 0 is the first attack, 1 the second; null for any other index.
+    /// </summary>
+    public UnitWeapon* GetWeapon(int index)
+    {
+        fixed (CUnit* thisPtr = &this)
+        {
+            return index switch
+            {
+                0 => &thisPtr->Weapon0, // Not in the first commit: the stand-in game serves this value.
+                1 => &thisPtr->Weapon1,
+                _ => null,
+            };
+        }
+    }
 
     public void DispatchUnitEvent(int eventId)
     {

@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 using Reloaded.Hooks.Definitions;
 using Serilog;
-using BRASANIA.Natives.Ce.Frame;
+using static BRASANIA.Natives.Ce.Frame;
 using BRASANIA.Warcraft3;
 using BRASANIA.Warcraft3.Jass.Enums;
 using BRASANIA.Warcraft3.Jass.Primitives;
@@ -19,7 +19,7 @@ internal class DzNatives
     /// Holds the script functions of the "Dz" extension set. The constructor only wires the
     /// bindings; all work happens when the script calls a function.
     /// </summary>
-    public DzNatives(CustomNatives natives, ManagedCallbacks managedCallbacks, INativeManager nativeManager)
+    public unsafe DzNatives(CustomNatives natives, ManagedCallbacks managedCallbacks, INativeManager nativeManager)
     {
         this.natives = natives;
         this.managedCallbacks = managedCallbacks;

@@ -387,39 +387,244 @@ unsafe partial class InstanceAbility
     public unsafe delegate JassStringRet GetAbilityStringFieldPrototype(
         CAbility* ability, ObjectId fieldId);
 
+    public JassStringRet GetAbilityStringField(CAbility* ability, ObjectId fieldId)
+    {
+        if (ability == null)
+        {
+            Log.ForContext("SourceContext", nameof(GetAbilityStringField)).Error("ability == null");
+
+            return JassStringRet.Null;
+        }
+
+        // The field holds a pointer to the C string.
+        if (AbilityFields.AbilityStringField.TryGetValue(fieldId, out var getter))
+            return Memory.ReadString(*(nint*) getter(ability));
+
+        Log.ForContext("SourceContext", nameof(GetAbilityStringField)).Error("Unknown fieldId");
+
+        return JassStringRet.Null;
+    }
+
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public unsafe delegate JassBoolean SetAbilityStringFieldPrototype(
         CAbility* ability, ObjectId fieldId, JassStringArg value);
+
+    public JassBoolean SetAbilityStringField(CAbility* ability, ObjectId fieldId, JassStringArg value)
+    {
+        if (ability == null)
+        {
+            Log.ForContext("SourceContext", nameof(SetAbilityStringField)).Error("ability == null");
+
+            return false;
+        }
+
+        if (AbilityFields.AbilityStringField.TryGetValue(fieldId, out var getter))
+        {
+            // The game keeps the string, so it is copied into Storm memory. Strings sit in the UI
+            // record, which the clone shares with the other abilities of this type.
+            MakeAbilityDataUnique(ability);
+            *(nint*) getter(ability) = new StormString(value.ToString() ?? string.Empty).Handle;
+            return true;
+        }
+
+        Log.ForContext("SourceContext", nameof(SetAbilityStringField)).Error("Unknown fieldId");
+
+        return false;
+    }
 
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public unsafe delegate JassBoolean GetAbilityBooleanLevelFieldPrototype(
         CAbility* ability, ObjectId fieldId, JassInteger level);
 
+    public JassBoolean GetAbilityBooleanLevelField(CAbility* ability, ObjectId fieldId, JassInteger level)
+    {
+        if (ability == null)
+        {
+            Log.ForContext("SourceContext", nameof(GetAbilityBooleanLevelField)).Error("ability == null");
+
+            return false;
+        }
+
+        if (AbilityFields.BooleanLevel.TryGetValue(fieldId, out var getter))
+            return *(int*) getter(ability, level) != 0;
+
+        Log.ForContext("SourceContext", nameof(GetAbilityBooleanLevelField)).Error("Unknown fieldId");
+
+        return false;
+    }
+
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public unsafe delegate JassBoolean SetAbilityBooleanLevelFieldPrototype(
         CAbility* ability, ObjectId fieldId, JassInteger level, JassInteger value);
+
+    public JassBoolean SetAbilityBooleanLevelField(CAbility* ability, ObjectId fieldId, JassInteger level, JassInteger value)
+    {
+        if (ability == null)
+        {
+            Log.ForContext("SourceContext", nameof(SetAbilityBooleanLevelField)).Error("ability == null");
+
+            return false;
+        }
+
+        if (AbilityFields.BooleanLevel.TryGetValue(fieldId, out var getter))
+        {
+            // Same order as in the boolean setter: clone first so the pointer refers to the
+            // private copy.
+            MakeAbilityDataUnique(ability);
+            *(int*) getter(ability, level) = value;
+            return true;
+        }
+
+        Log.ForContext("SourceContext", nameof(SetAbilityBooleanLevelField)).Error("Unknown fieldId");
+
+        return false;
+    }
 
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public unsafe delegate int GetAbilityIntegerLevelFieldPrototype(
         CAbility* ability, ObjectId fieldId, JassInteger level);
 
+    public int GetAbilityIntegerLevelField(CAbility* ability, ObjectId fieldId, JassInteger level)
+    {
+        if (ability == null)
+        {
+            Log.ForContext("SourceContext", nameof(GetAbilityIntegerLevelField)).Error("ability == null");
+
+            return 0;
+        }
+
+        if (AbilityFields.IntegerLevel.TryGetValue(fieldId, out var getter))
+            return *(int*) getter(ability, level);
+
+        // Unit id fields are integer level fields too: the script reads them as integers.
+        if (AbilityFields.UnitIdLevel.TryGetValue(fieldId, out var getter2))
+            return *(int*) getter2(ability, level);
+
+        Log.ForContext("SourceContext", nameof(GetAbilityIntegerLevelField)).Error("Unknown fieldId");
+
+        return 0;
+    }
+
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public unsafe delegate JassBoolean SetAbilityIntegerLevelFieldPrototype(
         CAbility* ability, ObjectId fieldId, JassInteger level, JassInteger value);
+
+    public JassBoolean SetAbilityIntegerLevelField(CAbility* ability, ObjectId fieldId, JassInteger level, JassInteger value)
+    {
+        if (ability == null)
+        {
+            Log.ForContext("SourceContext", nameof(SetAbilityIntegerLevelField)).Error("ability == null");
+
+            return false;
+        }
+
+        if (AbilityFields.IntegerLevel.TryGetValue(fieldId, out var getter)
+            || AbilityFields.UnitIdLevel.TryGetValue(fieldId, out getter))
+        {
+            // Same order as in the boolean setter: clone first so the pointer refers to the
+            // private copy.
+            MakeAbilityDataUnique(ability);
+            *(int*) getter(ability, level) = value;
+            return true;
+        }
+
+        Log.ForContext("SourceContext", nameof(SetAbilityIntegerLevelField)).Error("Unknown fieldId");
+
+        return false;
+    }
 
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public unsafe delegate JassRealRet GetAbilityRealLevelFieldPrototype(
         CAbility* ability, ObjectId fieldId, JassInteger level);
 
+    public JassRealRet GetAbilityRealLevelField(CAbility* ability, ObjectId fieldId, JassInteger level)
+    {
+        if (ability == null)
+        {
+            Log.ForContext("SourceContext", nameof(GetAbilityRealLevelField)).Error("ability == null");
+
+            return 0;
+        }
+
+        if (AbilityFields.RealLevel.TryGetValue(fieldId, out var getter))
+            return *(float*) getter(ability, level);
+
+        Log.ForContext("SourceContext", nameof(GetAbilityRealLevelField)).Error("Unknown fieldId");
+
+        return 0;
+    }
+
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public unsafe delegate JassBoolean SetAbilityRealLevelFieldPrototype(
         CAbility* ability, ObjectId fieldId, JassInteger level, JassRealArg value);
+
+    public JassBoolean SetAbilityRealLevelField(CAbility* ability, ObjectId fieldId, JassInteger level, JassRealArg value)
+    {
+        if (ability == null)
+        {
+            Log.ForContext("SourceContext", nameof(SetAbilityRealLevelField)).Error("ability == null");
+
+            return false;
+        }
+
+        if (AbilityFields.RealLevel.TryGetValue(fieldId, out var getter))
+        {
+            // Same order as in the boolean setter: clone first so the pointer refers to the
+            // private copy.
+            MakeAbilityDataUnique(ability);
+            *(float*) getter(ability, level) = value;
+            return true;
+        }
+
+        Log.ForContext("SourceContext", nameof(SetAbilityRealLevelField)).Error("Unknown fieldId");
+
+        return false;
+    }
 
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public unsafe delegate JassStringRet GetAbilityStringLevelFieldPrototype(
         CAbility* ability, ObjectId fieldId, JassInteger level);
 
+    public JassStringRet GetAbilityStringLevelField(CAbility* ability, ObjectId fieldId, JassInteger level)
+    {
+        if (ability == null)
+        {
+            Log.ForContext("SourceContext", nameof(GetAbilityStringLevelField)).Error("ability == null");
+
+            return JassStringRet.Null;
+        }
+
+        if (AbilityFields.StringLevel.TryGetValue(fieldId, out var getter))
+            return Memory.ReadString(*(nint*) getter(ability, level));
+
+        Log.ForContext("SourceContext", nameof(GetAbilityStringLevelField)).Error("Unknown fieldId");
+
+        return JassStringRet.Null;
+    }
+
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public unsafe delegate JassBoolean SetAbilityStringLevelFieldPrototype(
         CAbility* ability, ObjectId fieldId, JassInteger level, JassStringArg value);
+
+    public JassBoolean SetAbilityStringLevelField(CAbility* ability, ObjectId fieldId, JassInteger level, JassStringArg value)
+    {
+        if (ability == null)
+        {
+            Log.ForContext("SourceContext", nameof(SetAbilityStringLevelField)).Error("ability == null");
+
+            return false;
+        }
+
+        if (AbilityFields.StringLevel.TryGetValue(fieldId, out var getter))
+        {
+            // As in SetAbilityStringField: a Storm copy, written into the shared UI record.
+            MakeAbilityDataUnique(ability);
+            *(nint*) getter(ability, level) = new StormString(value.ToString() ?? string.Empty).Handle;
+            return true;
+        }
+
+        Log.ForContext("SourceContext", nameof(SetAbilityStringLevelField)).Error("Unknown fieldId");
+
+        return false;
+    }
 }

@@ -7,8 +7,9 @@ using BRASANIA.Warcraft3;
 using BRASANIA.Warcraft3.Jass;
 using BRASANIA.Warcraft3.Jass.Enums;
 using BRASANIA.Warcraft3.Jass.Primitives;
-using BRASANIA.Warcraft3.Native;
-using BRASANIA.Warcraft3.Native.Raw;
+using BRASANIA.Warcraft3.Jass.Types;
+using static BRASANIA.Warcraft3.Native;
+using static BRASANIA.Warcraft3.Native.Raw;
 
 namespace BRASANIA.Natives.Ce;
 
@@ -192,5 +193,139 @@ internal partial class Damage
         }
         
         CUnit__DispatchDamagedEventHook.OriginalFunction(self, damage, source);
+    }
+
+    /// <summary>
+    /// No prototype of the first commit has this shape; GetEventDamageTarget is bound with it.
+    /// </summary>
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate JassUnit GetEventDamageTargetPrototype();
+
+    /// <summary>
+    /// Inside a DealDamage call the natives answer from its DamageData; outside one the game's own
+    /// native runs.
+    /// </summary>
+    private unsafe JassUnit GetEventDamageSource()
+    {
+        if (eventDataStack.TryPeek(out var eventData))
+            return CreateUnitHandle(eventData.Data->Source);
+
+        return GetEventDamageSourceHook.OriginalFunction();
+    }
+
+    private unsafe JassRealRet GetEventDamage()
+    {
+        if (eventDataStack.TryPeek(out var eventData))
+            return eventData.Data->Amount;
+
+        return GetEventDamageHook.OriginalFunction();
+    }
+
+    /// <summary>
+    /// The new amount reaches the game when CUnit__DispatchDamagedEvent copies it back.
+    /// </summary>
+    private unsafe void SetEventDamage(JassRealArg damage)
+    {
+        if (eventDataStack.TryPeek(out var eventData))
+        {
+            eventData.Data->Amount = damage;
+            return;
+        }
+
+        BlzSetEventDamageHook.OriginalFunction(damage);
+    }
+
+    /// <summary>
+    /// The damage natives below give 0 or false outside a damage event, and their setters change
+    /// nothing there.
+    /// </summary>
+    public unsafe JassUnit GetEventDamageTarget()
+    {
+        return eventDataStack.TryPeek(out var eventData) ? CreateUnitHandle(eventData.Target) : (JassUnit)JassHandle.None;
+    }
+
+    public unsafe DamageType GetEventDamageTypes()
+    {
+        return eventDataStack.TryPeek(out var eventData) ? eventData.Data->DamageTypes : default;
+    }
+
+    public unsafe JassBoolean SetEventDamageTypes(DamageType damageType)
+    {
+        if (!eventDataStack.TryPeek(out var eventData))
+            return false;
+
+        eventData.Data->DamageTypes = damageType;
+        return true;
+    }
+
+    public unsafe DamageTypeIndex GetEventDamageType()
+    {
+        return eventDataStack.TryPeek(out var eventData) ? eventData.Data->DamageTypeIndex : default;
+    }
+
+    public unsafe JassBoolean SetEventDamageType(DamageTypeIndex damageTypeIndex)
+    {
+        if (!eventDataStack.TryPeek(out var eventData))
+            return false;
+
+        eventData.Data->DamageTypeIndex = damageTypeIndex;
+        return true;
+    }
+
+    public unsafe WeaponSound GetEventWeaponType()
+    {
+        return eventDataStack.TryPeek(out var eventData) ? eventData.Data->WeaponSound : default;
+    }
+
+    public unsafe JassBoolean SetEventWeaponType(WeaponSound weaponSound)
+    {
+        if (!eventDataStack.TryPeek(out var eventData))
+            return false;
+
+        eventData.Data->WeaponSound = weaponSound;
+        return true;
+    }
+
+    public unsafe AttackType GetEventAttackType()
+    {
+        return eventDataStack.TryPeek(out var eventData) ? eventData.Data->AttackType : default;
+    }
+
+    public unsafe JassBoolean SetEventAttackType(AttackType attackType)
+    {
+        if (!eventDataStack.TryPeek(out var eventData))
+            return false;
+
+        eventData.Data->AttackType = attackType;
+        return true;
+    }
+
+    /// <summary>
+    /// The flags go to the script as the value of an attackflags handle.
+    /// </summary>
+    public unsafe JassHandle GetEventAttackFlags()
+    {
+        return eventDataStack.TryPeek(out var eventData) ? new JassHandle(eventData.Data->AttackFlags) : JassHandle.None;
+    }
+
+    public unsafe JassBoolean GetEventIsAttack()
+    {
+        return eventDataStack.TryPeek(out var eventData) && eventData.Data->IsAttack != 0;
+    }
+
+    public unsafe JassBoolean GetEventIsRanged()
+    {
+        return eventDataStack.TryPeek(out var eventData) && eventData.Data->IsRanged != 0;
+    }
+
+    /// <summary>
+    /// The unit's script handle, made as Mouse makes it; no handle for damage without a unit.
+    /// </summary>
+    private static unsafe JassUnit CreateUnitHandle(CUnit* unit)
+    {
+        if (unit == null)
+            return (JassUnit)JassHandle.None;
+
+        return (JassUnit)CGameWar3.Current->GetGameState()->CreateHandle((CAgent*)unit);
     }
 }

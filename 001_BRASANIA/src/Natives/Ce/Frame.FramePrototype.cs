@@ -118,6 +118,13 @@ namespace BRASANIA.Natives.Ce
         [System.Runtime.InteropServices.UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.Cdecl)]
         public unsafe delegate void FrameSetModelPrototype(BRASANIA.Warcraft3.CFrame* frame, BRASANIA.Warcraft3.Jass.Primitives.JassStringArg pathHandle, int modelType, int flags);
 
+        /// <summary>
+        /// BlzFrameSetModel's shape: a camera index where the Dz form has a model type and flags.
+        /// </summary>
+        [Reloaded.Hooks.Definitions.X86.Function(Reloaded.Hooks.Definitions.X86.CallingConventions.Cdecl)]
+        [System.Runtime.InteropServices.UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        public unsafe delegate void BlzFrameSetModelPrototype(BRASANIA.Warcraft3.CFrame* frame, BRASANIA.Warcraft3.Jass.Primitives.JassStringArg pathHandle, int cameraIndex);
+
         [Reloaded.Hooks.Definitions.X86.Function(Reloaded.Hooks.Definitions.X86.CallingConventions.Cdecl)]
         [System.Runtime.InteropServices.UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.Cdecl)]
         public unsafe delegate void FrameSetParentPrototype(BRASANIA.Warcraft3.CFrame* frame, BRASANIA.Warcraft3.CFrame* parent);

@@ -273,9 +273,54 @@ internal partial class InstanceUnit
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public delegate JassRealRet GetUnitRealFieldPrototype(JassUnit unitHandle, ObjectId fieldId);
 
+    public unsafe JassRealRet GetUnitRealField(JassUnit unitHandle, ObjectId fieldId)
+    {
+        CUnit* unit = CUnit.FromHandle(unitHandle);
+        if (unit == null)
+        {
+            Log.ForContext("SourceContext", nameof(GetUnitRealField))
+                .Error("unit == null");
+
+            return 0;
+        }
+
+        if (UnitFields.Real.TryGetValue(fieldId, out var getter))
+        {
+            return *(float*)getter((nint)unit);
+        }
+
+        Log.ForContext("SourceContext", nameof(GetUnitRealField))
+            .Error("Unknown fieldId");
+
+        return 0;
+    }
+
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public unsafe delegate JassBoolean
         SetUnitRealFieldPrototype(JassUnit unitHandle, ObjectId fieldId, JassRealArg value);
+
+    public unsafe JassBoolean SetUnitRealField(JassUnit unitHandle, ObjectId fieldId, JassRealArg value)
+    {
+        var unit = CUnit.FromHandle(unitHandle);
+        if (unit == null)
+        {
+            Log.ForContext("SourceContext", nameof(SetUnitRealField))
+                .Error("unit == null");
+
+            return false;
+        }
+
+        if (UnitFields.Real.TryGetValue(fieldId, out var setter))
+        {
+            *(float*)setter((nint)unit) = value;
+            return true;
+        }
+
+        Log.ForContext("SourceContext", nameof(SetUnitRealField))
+            .Error("Unknown fieldId");
+
+        return false;
+    }
 
     #endregion
 
@@ -284,9 +329,58 @@ internal partial class InstanceUnit
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public unsafe delegate JassStringRet GetUnitStringFieldPrototype(JassUnit unitHandle, ObjectId fieldId);
 
+    public unsafe JassStringRet GetUnitStringField(JassUnit unitHandle, ObjectId fieldId)
+    {
+        CUnit* unit = CUnit.FromHandle(unitHandle);
+        if (unit == null)
+        {
+            Log.ForContext("SourceContext", nameof(GetUnitStringField))
+                .Error("unit == null");
+
+            return JassStringRet.Null;
+        }
+
+        if (UnitFields.String.TryGetValue(fieldId, out var getter))
+        {
+            return Memory.ReadString(*(nint*)getter((nint)unit));
+        }
+
+        Log.ForContext("SourceContext", nameof(GetUnitStringField))
+            .Error("Unknown fieldId");
+
+        return JassStringRet.Null;
+    }
+
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public unsafe delegate JassBoolean
         SetUnitStringFieldPrototype(JassUnit unitHandle, ObjectId fieldId, JassStringArg value);
+
+    /// <summary>
+    /// The game keeps the string, so it is copied into Storm memory; the string it replaces is left
+    /// to its owner.
+    /// </summary>
+    public unsafe JassBoolean SetUnitStringField(JassUnit unitHandle, ObjectId fieldId, JassStringArg value)
+    {
+        var unit = CUnit.FromHandle(unitHandle);
+        if (unit == null)
+        {
+            Log.ForContext("SourceContext", nameof(SetUnitStringField))
+                .Error("unit == null");
+
+            return false;
+        }
+
+        if (UnitFields.String.TryGetValue(fieldId, out var setter))
+        {
+            *(nint*)setter((nint)unit) = new StormString(value.ToString() ?? string.Empty).Handle;
+            return true;
+        }
+
+        Log.ForContext("SourceContext", nameof(SetUnitStringField))
+            .Error("Unknown fieldId");
+
+        return false;
+    }
 
     #endregion
 
@@ -298,10 +392,74 @@ internal partial class InstanceUnit
     public unsafe delegate JassBoolean GetUnitWeaponBooleanFieldPrototype(JassUnit unitHandle, JassInteger weaponIndex,
         ObjectId fieldId);
 
+    public unsafe JassBoolean GetUnitWeaponBooleanField(JassUnit unitHandle, JassInteger weaponIndex, ObjectId fieldId)
+    {
+        CUnit* unit = CUnit.FromHandle(unitHandle);
+        if (unit == null)
+        {
+            Log.ForContext("SourceContext", nameof(GetUnitWeaponBooleanField))
+                .Error("unit == null");
+
+            return false;
+        }
+
+        if (UnitFields.WeaponBoolean.TryGetValue(fieldId, out var getter))
+        {
+            var address = getter((nint)unit, weaponIndex);
+            if (address == 0)
+            {
+                Log.ForContext("SourceContext", nameof(GetUnitWeaponBooleanField))
+                    .Error("Unknown weaponIndex");
+
+                return false;
+            }
+
+            return *(int*)address != 0;
+        }
+
+        Log.ForContext("SourceContext", nameof(GetUnitWeaponBooleanField))
+            .Error("Unknown fieldId");
+
+        return false;
+    }
+
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public unsafe delegate JassBoolean SetUnitWeaponBooleanFieldPrototype(JassUnit unitHandle,
         JassInteger weaponIndex,
         ObjectId fieldId, JassInteger value);
+
+    public unsafe JassBoolean SetUnitWeaponBooleanField(JassUnit unitHandle, JassInteger weaponIndex, ObjectId fieldId,
+        JassInteger value)
+    {
+        var unit = CUnit.FromHandle(unitHandle);
+        if (unit == null)
+        {
+            Log.ForContext("SourceContext", nameof(SetUnitWeaponBooleanField))
+                .Error("unit == null");
+
+            return false;
+        }
+
+        if (UnitFields.WeaponBoolean.TryGetValue(fieldId, out var setter))
+        {
+            var address = setter((nint)unit, weaponIndex);
+            if (address == 0)
+            {
+                Log.ForContext("SourceContext", nameof(SetUnitWeaponBooleanField))
+                    .Error("Unknown weaponIndex");
+
+                return false;
+            }
+
+            *(int*)address = (int)value;
+            return true;
+        }
+
+        Log.ForContext("SourceContext", nameof(SetUnitWeaponBooleanField))
+            .Error("Unknown fieldId");
+
+        return false;
+    }
 
     // Integer
 
@@ -309,10 +467,74 @@ internal partial class InstanceUnit
     public unsafe delegate int GetUnitWeaponIntegerFieldPrototype(JassUnit unitHandle, JassInteger weaponIndex,
         ObjectId fieldId);
 
+    public unsafe int GetUnitWeaponIntegerField(JassUnit unitHandle, JassInteger weaponIndex, ObjectId fieldId)
+    {
+        CUnit* unit = CUnit.FromHandle(unitHandle);
+        if (unit == null)
+        {
+            Log.ForContext("SourceContext", nameof(GetUnitWeaponIntegerField))
+                .Error("unit == null");
+
+            return 0;
+        }
+
+        if (UnitFields.WeaponInteger.TryGetValue(fieldId, out var getter))
+        {
+            var address = getter((nint)unit, weaponIndex);
+            if (address == 0)
+            {
+                Log.ForContext("SourceContext", nameof(GetUnitWeaponIntegerField))
+                    .Error("Unknown weaponIndex");
+
+                return 0;
+            }
+
+            return *(int*)address;
+        }
+
+        Log.ForContext("SourceContext", nameof(GetUnitWeaponIntegerField))
+            .Error("Unknown fieldId");
+
+        return 0;
+    }
+
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public unsafe delegate JassBoolean SetUnitWeaponIntegerFieldPrototype(JassUnit unitHandle,
         JassInteger weaponIndex,
         ObjectId fieldId, JassInteger value);
+
+    public unsafe JassBoolean SetUnitWeaponIntegerField(JassUnit unitHandle, JassInteger weaponIndex, ObjectId fieldId,
+        JassInteger value)
+    {
+        var unit = CUnit.FromHandle(unitHandle);
+        if (unit == null)
+        {
+            Log.ForContext("SourceContext", nameof(SetUnitWeaponIntegerField))
+                .Error("unit == null");
+
+            return false;
+        }
+
+        if (UnitFields.WeaponInteger.TryGetValue(fieldId, out var setter))
+        {
+            var address = setter((nint)unit, weaponIndex);
+            if (address == 0)
+            {
+                Log.ForContext("SourceContext", nameof(SetUnitWeaponIntegerField))
+                    .Error("Unknown weaponIndex");
+
+                return false;
+            }
+
+            *(int*)address = (int)value;
+            return true;
+        }
+
+        Log.ForContext("SourceContext", nameof(SetUnitWeaponIntegerField))
+            .Error("Unknown fieldId");
+
+        return false;
+    }
 
     // Real
 
@@ -320,10 +542,74 @@ internal partial class InstanceUnit
     public unsafe delegate JassRealRet GetUnitWeaponRealFieldPrototype(JassUnit unitHandle, JassInteger weaponIndex,
         ObjectId fieldId);
 
+    public unsafe JassRealRet GetUnitWeaponRealField(JassUnit unitHandle, JassInteger weaponIndex, ObjectId fieldId)
+    {
+        CUnit* unit = CUnit.FromHandle(unitHandle);
+        if (unit == null)
+        {
+            Log.ForContext("SourceContext", nameof(GetUnitWeaponRealField))
+                .Error("unit == null");
+
+            return 0;
+        }
+
+        if (UnitFields.WeaponReal.TryGetValue(fieldId, out var getter))
+        {
+            var address = getter((nint)unit, weaponIndex);
+            if (address == 0)
+            {
+                Log.ForContext("SourceContext", nameof(GetUnitWeaponRealField))
+                    .Error("Unknown weaponIndex");
+
+                return 0;
+            }
+
+            return *(float*)address;
+        }
+
+        Log.ForContext("SourceContext", nameof(GetUnitWeaponRealField))
+            .Error("Unknown fieldId");
+
+        return 0;
+    }
+
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public unsafe delegate JassBoolean SetUnitWeaponRealFieldPrototype(JassUnit unitHandle,
         JassInteger weaponIndex,
         ObjectId fieldId, JassRealArg value);
+
+    public unsafe JassBoolean SetUnitWeaponRealField(JassUnit unitHandle, JassInteger weaponIndex, ObjectId fieldId,
+        JassRealArg value)
+    {
+        var unit = CUnit.FromHandle(unitHandle);
+        if (unit == null)
+        {
+            Log.ForContext("SourceContext", nameof(SetUnitWeaponRealField))
+                .Error("unit == null");
+
+            return false;
+        }
+
+        if (UnitFields.WeaponReal.TryGetValue(fieldId, out var setter))
+        {
+            var address = setter((nint)unit, weaponIndex);
+            if (address == 0)
+            {
+                Log.ForContext("SourceContext", nameof(SetUnitWeaponRealField))
+                    .Error("Unknown weaponIndex");
+
+                return false;
+            }
+
+            *(float*)address = value;
+            return true;
+        }
+
+        Log.ForContext("SourceContext", nameof(SetUnitWeaponRealField))
+            .Error("Unknown fieldId");
+
+        return false;
+    }
 
     // String
 
@@ -332,10 +618,109 @@ internal partial class InstanceUnit
         JassInteger weaponIndex,
         ObjectId fieldId);
 
+    public unsafe JassStringRet GetUnitWeaponStringField(JassUnit unitHandle, JassInteger weaponIndex, ObjectId fieldId)
+    {
+        CUnit* unit = CUnit.FromHandle(unitHandle);
+        if (unit == null)
+        {
+            Log.ForContext("SourceContext", nameof(GetUnitWeaponStringField))
+                .Error("unit == null");
+
+            return JassStringRet.Null;
+        }
+
+        if (UnitFields.WeaponString.TryGetValue(fieldId, out var getter))
+        {
+            var address = getter((nint)unit, weaponIndex);
+            if (address == 0)
+            {
+                Log.ForContext("SourceContext", nameof(GetUnitWeaponStringField))
+                    .Error("Unknown weaponIndex");
+
+                return JassStringRet.Null;
+            }
+
+            return Memory.ReadString(*(nint*)address);
+        }
+
+        Log.ForContext("SourceContext", nameof(GetUnitWeaponStringField))
+            .Error("Unknown fieldId");
+
+        return JassStringRet.Null;
+    }
+
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public unsafe delegate JassBoolean SetUnitWeaponStringFieldPrototype(JassUnit unitHandle,
         JassInteger weaponIndex,
         ObjectId fieldId, JassStringArg value);
+
+    public unsafe JassBoolean SetUnitWeaponStringField(JassUnit unitHandle, JassInteger weaponIndex, ObjectId fieldId,
+        JassStringArg value)
+    {
+        var unit = CUnit.FromHandle(unitHandle);
+        if (unit == null)
+        {
+            Log.ForContext("SourceContext", nameof(SetUnitWeaponStringField))
+                .Error("unit == null");
+
+            return false;
+        }
+
+        if (UnitFields.WeaponString.TryGetValue(fieldId, out var setter))
+        {
+            var address = setter((nint)unit, weaponIndex);
+            if (address == 0)
+            {
+                Log.ForContext("SourceContext", nameof(SetUnitWeaponStringField))
+                    .Error("Unknown weaponIndex");
+
+                return false;
+            }
+
+            *(nint*)address = new StormString(value.ToString() ?? string.Empty).Handle;
+            return true;
+        }
+
+        Log.ForContext("SourceContext", nameof(SetUnitWeaponStringField))
+            .Error("Unknown fieldId");
+
+        return false;
+    }
+
+    // Blz shapes: the Blz names take (unit, field, index), so BlzNatives binds them with these and
+    // passes the arguments on in the order above.
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate JassBoolean BlzGetUnitWeaponBooleanFieldPrototype(JassUnit unitHandle, ObjectId fieldId,
+        JassInteger weaponIndex);
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate JassBoolean BlzSetUnitWeaponBooleanFieldPrototype(JassUnit unitHandle, ObjectId fieldId,
+        JassInteger weaponIndex, JassInteger value);
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate int BlzGetUnitWeaponIntegerFieldPrototype(JassUnit unitHandle, ObjectId fieldId,
+        JassInteger weaponIndex);
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate JassBoolean BlzSetUnitWeaponIntegerFieldPrototype(JassUnit unitHandle, ObjectId fieldId,
+        JassInteger weaponIndex, JassInteger value);
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate JassRealRet BlzGetUnitWeaponRealFieldPrototype(JassUnit unitHandle, ObjectId fieldId,
+        JassInteger weaponIndex);
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate JassBoolean BlzSetUnitWeaponRealFieldPrototype(JassUnit unitHandle, ObjectId fieldId,
+        JassInteger weaponIndex, JassRealArg value);
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate JassStringRet BlzGetUnitWeaponStringFieldPrototype(JassUnit unitHandle, ObjectId fieldId,
+        JassInteger weaponIndex);
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate JassBoolean BlzSetUnitWeaponStringFieldPrototype(JassUnit unitHandle, ObjectId fieldId,
+        JassInteger weaponIndex, JassStringArg value);
 
     #endregion
 

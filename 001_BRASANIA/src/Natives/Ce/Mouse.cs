@@ -59,19 +59,26 @@ internal class Mouse
         };
     }
 
-    [DllImport("user32.dll")]
-    public static extern bool SetCursorPos(int x, int y);
+    [DllImport("user32.dll", EntryPoint = "SetCursorPos")]
+    private static extern bool SetCursorPosWindows(int x, int y);
 
-    [DllImport("user32.dll")]
-    private static extern bool GetCursorPos(ref Point lpPoint);
+    [DllImport("user32.dll", EntryPoint = "GetCursorPos")]
+    private static extern bool GetCursorPosWindows(ref Point lpPoint);
 
-    [DllImport("user32.dll")]
-    private static extern bool ScreenToClient(nint hWnd, ref Point lpPoint);
-    [DllImport("user32.dll")]
-    internal static extern bool GetClientRect(IntPtr hwnd, ref Rect lpRect);
+    [DllImport("user32.dll", EntryPoint = "ScreenToClient")]
+    private static extern bool ScreenToClientWindows(nint hWnd, ref Point lpPoint);
+    [DllImport("user32.dll", EntryPoint = "GetClientRect")]
+    private static extern bool GetClientRectWindows(IntPtr hwnd, ref Rect lpRect);
 
-    [DllImport("user32.dll")]
-    internal static extern IntPtr GetActiveWindow();
+    [DllImport("user32.dll", EntryPoint = "GetActiveWindow")]
+    private static extern IntPtr GetActiveWindowWindows();
+
+    // Off Windows there is no user32.dll: the stand-in desktop (stubs/Desktop) answers instead.
+    public static bool SetCursorPos(int x, int y) => OperatingSystem.IsWindows() ? SetCursorPosWindows(x, y) : Desktop.SetCursorPos(x, y);
+    private static bool GetCursorPos(ref Point lpPoint) => OperatingSystem.IsWindows() ? GetCursorPosWindows(ref lpPoint) : Desktop.GetCursorPos(ref lpPoint);
+    private static bool ScreenToClient(nint hWnd, ref Point lpPoint) => OperatingSystem.IsWindows() ? ScreenToClientWindows(hWnd, ref lpPoint) : Desktop.ScreenToClient(hWnd, ref lpPoint);
+    internal static bool GetClientRect(IntPtr hwnd, ref Rect lpRect) => OperatingSystem.IsWindows() ? GetClientRectWindows(hwnd, ref lpRect) : Desktop.GetClientRect(hwnd, ref lpRect);
+    internal static IntPtr GetActiveWindow() => OperatingSystem.IsWindows() ? GetActiveWindowWindows() : Desktop.GetActiveWindow();
 
     public JassBoolean IsLocalMouseButtonDown(JassMouseButtonType mousebutton)
     {

@@ -9,7 +9,7 @@ public enum JassMouseButtonType
     /// <summary>
     /// Bit values rather than ordinals, though the type is not marked Flags.
     /// </summary>
-    Left = (1 << 0),
-    Middle = (1 << 1),
-    Right = (1 << 2),
+    MOUSE_BUTTON_TYPE_LEFT = (1 << 0),
+    MOUSE_BUTTON_TYPE_MIDDLE = (1 << 1),
+    MOUSE_BUTTON_TYPE_RIGHT = (1 << 2),
 }
