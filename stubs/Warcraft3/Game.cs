@@ -8,7 +8,7 @@ using BRASANIA.Warcraft3.Jass;
 
 namespace Warcraft3;
 
-public static unsafe class Game
+public static unsafe partial class Game
 {
     /// <summary>
     /// Everything the game says, in order (also written to the console with a "[game]" prefix).

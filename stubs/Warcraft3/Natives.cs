@@ -26,7 +26,7 @@ public delegate nint Native11(nint a, nint b, nint c, nint d, nint e, nint f, ni
 /// </summary>
 public sealed record NativeDefinition(string Name, string Signature, Delegate Implementation);
 
-public static unsafe class Natives
+public static unsafe partial class Natives
 {
     private static World World => Game.World;
 

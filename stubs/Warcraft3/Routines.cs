@@ -9,7 +9,7 @@ using BRASANIA.Warcraft3.Net;
 
 namespace Warcraft3;
 
-public static unsafe class Routines
+public static unsafe partial class Routines
 {
     /// <summary>
     /// Offsets that 001's hooks give as Module.ToModule literals inside their constructors or private
