@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace BRASANIA.Warcraft3;
 
-[StructLayout(LayoutKind.Explicit)]
+[StructLayout(LayoutKind.Explicit, Size = 0x214)]
 public unsafe partial struct AbilDataCacheNode
 {
     [FieldOffset(0x00)] public nint Field0;

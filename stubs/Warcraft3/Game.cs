@@ -88,6 +88,7 @@ public static unsafe partial class Game
         MapFolder = Path.GetFullPath(folder);
         World = new World();
         Natives.Reset();
+        Routines.ResetFrames();
         Say($"loading map {MapFolder}");
 
         BoundNatives.Clear();
@@ -108,12 +109,13 @@ public static unsafe partial class Game
         foreach (var error in Script.LoadErrors) RaiseError(error.Error, error.Line, error.Text);
 
         Input.Clear();
+        Routines.ResetInput();
         var inputFile = Path.Combine(MapFolder, "input.txt");
         if (File.Exists(inputFile))
             foreach (var line in File.ReadAllLines(inputFile).Select(l => l.Trim()).Where(l => l.Length > 0 && !l.StartsWith('#')))
             {
                 var parts = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-                Input.Add((float.Parse(parts[0], System.Globalization.CultureInfo.InvariantCulture), parts[1][0]));
+                Input.Add((float.Parse(parts[0], System.Globalization.CultureInfo.InvariantCulture), parts[1..]));
             }
 
         RunByName("config");
@@ -121,15 +123,15 @@ public static unsafe partial class Game
     }
 
     /// <summary>
-    /// The local player's input to replay while playing: key presses at game times, read from the map
-    /// folder's input.txt ("seconds key" per line) when it has one.
+    /// The local player's input to replay while playing: key presses, mouse and window changes at
+    /// game times, read from the map folder's input.txt ("seconds key", "seconds mouse x y", ... per
+    /// line, see Routines.PlayInput) when it has one.
     /// </summary>
-    public static List<(float Time, char Key)> Input { get; } = new();
+    public static List<(float Time, string[] Action)> Input { get; } = new();
 
     /// <summary>
     /// Plays game time, up to the given number of seconds: delivers broadcast network commands on
-    /// each turn, and expires started timers and replays the local player's key presses in time
-    /// order.
+    /// each turn, and expires started timers and replays the local player's input in time order.
     /// </summary>
     public static void Play(float seconds)
     {
@@ -138,12 +140,12 @@ public static unsafe partial class Game
         while (true)
         {
             var timer = World.Agents.OfType<Timer>().Where(t => t.Running).OrderBy(t => t.Due).ThenBy(t => t.Handle).FirstOrDefault();
-            var input = Input.Where(i => i.Time >= World.Time).OrderBy(i => i.Time).Cast<(float Time, char Key)?>().FirstOrDefault();
+            var input = Input.Where(i => i.Time >= World.Time).OrderBy(i => i.Time).Cast<(float Time, string[] Action)?>().FirstOrDefault();
             if (input is { } press && press.Time <= end && (timer is null || press.Time <= timer.Due))
             {
                 World.Time = press.Time;
                 Input.Remove(press);
-                Routines.PressKey(press.Key);
+                Routines.PlayInput(press.Action);
             }
             else if (timer is not null && timer.Due <= end)
             {

@@ -64,11 +64,13 @@ public static unsafe partial class Natives
         new("R2I", "(R)I", new Native1(r => (int)R(r))),
         new("StringLength", "(S)I", new Native1(s => S(s)?.Length ?? 0)),
         new("SubString", "(SII)S", new Native3((s, start, end) => Str(SubString(S(s), I(start), I(end))))),
+        // As the game's other Convert natives, it gives back its integer.
+        new("ConvertMouseButtonType", "(I)Hmousebuttontype;", new Native1(i => i)),
 
         // Units and widgets
         new("CreateUnit", "(Hplayer;IRRR)Hunit;", new Native5(CreateUnit)),
         new("GetUnitTypeId", "(Hunit;)I", new Native1(u => World.Get<Unit>(u)?.TypeId ?? 0)),
-        new("GetUnitName", "(Hunit;)S", new Native1(u => Str(World.Get<Unit>(u)?.TypeName))),
+        new("GetUnitName", "(Hunit;)S", new Native1(u => Str(UnitName(World.Get<Unit>(u))))),
         new("GetOwningPlayer", "(Hunit;)Hplayer;", new Native1(u => Handle(World.Get<Unit>(u)?.Owner))),
         new("GetUnitX", "(Hunit;)R", new Native1(u => Real(World.Get<Unit>(u)?.X ?? 0))),
         new("GetUnitY", "(Hunit;)R", new Native1(u => Real(World.Get<Unit>(u)?.Y ?? 0))),
@@ -107,10 +109,11 @@ public static unsafe partial class Natives
         // Images: the texture goes through the game's texture loader.
         new("CreateImage", "(SRRRRRRRRRI)Himage;", new Native11(CreateImage)),
 
-        // Damage: the stand-in game deals no damage, so outside a damage event these report none.
-        new("GetEventDamage", "()R", new Native0(() => Real(0))),
-        new("GetEventDamageSource", "()Hunit;", new Native0(() => 0)),
-        new("BlzSetEventDamage", "(R)V", new Native1(_ => 0)),
+        // Damage: inside the game's damaged event these report and change its damage; outside one,
+        // none.
+        new("GetEventDamage", "()R", new Native0(GetEventDamage)),
+        new("GetEventDamageSource", "()Hunit;", new Native0(GetEventDamageSource)),
+        new("BlzSetEventDamage", "(R)V", new Native1(SetEventDamage)),
     };
 
     private static int ParseLeadingInteger(string? text)
@@ -149,6 +152,7 @@ public static unsafe partial class Natives
         if (World.Get<Unit>(unit) is { } target)
         {
             target.Life = 0;
+            Routines.MarkDead(target);
             Game.Say($"KillUnit: {target} died");
         }
         return 0;

@@ -170,13 +170,11 @@ public static unsafe partial class Routines
             Game.Say($"CGameState::DispatchEvent: game event {id - 0x80200}");
             Natives.Fire(id - 0x80200, null, null);
         }));
-        Entry(CGameState.Addresses.CGameState__CreateHandle, "CGameState::CreateHandle", new CGameState.Raw.CGameState__CreateHandlePrototype((_, _) => 0));
+        Entry(CGameState.Addresses.CGameState__CreateHandle, "CGameState::CreateHandle", new CGameState.Raw.CGameState__CreateHandlePrototype((_, agent) => CreateHandle(agent)));
         Entry(PluginOffsets.CObserverDispatchEvent, "CObserver::DispatchEvent", new DispatchEventPrototype(DispatchEventImplementation));
-        Entry(PluginOffsets.CObserverRegisterEvent, "CObserver::RegisterEvent", new Native4((_, _, _, _) => 0));
         Entry(CSimpleMessageFrame.Addresses.CSimpleMessageFrame__AppendLine, "CSimpleMessageFrame::AppendLine",
             new CSimpleMessageFrame.Raw.CSimpleMessageFrame__AppendLinePrototype((_, text) => Game.Say($"unit message: {Marshal.PtrToStringUTF8(text)}", Game.IsVerbose)));
-        Entry(CFrame.Addresses.CFrame__FromName, "CFrame::FromName", new CFrame.Raw.CFrame__FromNamePrototype((_, _) => null));
-        Entry(War3.Addresses.FrameDefCreateFrame, "FrameDefCreateFrame", new War3.Raw.FrameDefCreateFramePrototype((_, _, _, _, _) => null));
+        WriteFrameEntries();
         Entry(PluginOffsets.SetupGameUI, "SetupGameUI", new Native1(gameUI => gameUI));
         Entry(PluginOffsets.SetupMultiboardFrame, "SetupMultiboardFrame", new Native2((_, _) => 0));
         Entry(PluginOffsets.ShowTimerDialogFrame, "ShowTimerDialogFrame", new Native2((_, _) => 0));
@@ -185,7 +183,7 @@ public static unsafe partial class Routines
         Entry(CHeroBar.Addresses.CHeroBar__OnLayerUpdate, "CHeroBar::OnLayerUpdate", new CHeroBar.Raw.CHeroBarOnLayerUpdatePrototype((_, _) => { }));
         Entry(CPortraitButton.Addresses.CPortraitButton__OnLayerUpdate, "CPortraitButton::OnLayerUpdate", new CPortraitButton.Raw.CPortraitButtonOnLayerUpdatePrototype((_, _, _, _) => { }));
         Entry(CLayer.Addresses.CLayer__FindLayerUnderCursor, "CLayer::FindLayerUnderCursor", new CLayer.Raw.CLayer__FindLayerUnderCursorPrototype((_, _) => 0));
-        Entry(Key.Addresses.Lookup, "Key::Lookup", new Key.Raw.LookupPrototype(_ => null));
+        Entry(Key.Addresses.Lookup, "Key::Lookup", new Key.Raw.LookupPrototype(LookupKey));
         Entry(HashTable.Addresses.Get, "HashTable::Get", new HashTable.Raw.GetPrototype((_, _, _) => null));
 
         // Players, units and widgets: the game's objects behind the script handles.
@@ -195,16 +193,18 @@ public static unsafe partial class Routines
         Entry(CPlayerWar3.Addresses.CPlayerWar3__DispatchPlayerUnitEvent, "CPlayerWar3::DispatchPlayerUnitEvent", new CPlayerWar3.Raw.CPlayerWar3__DispatchPlayerUnitEventPrototype(DispatchPlayerUnitEvent));
         Entry(War3.Addresses.GetUnitFromHandle, "GetUnitFromHandle", new War3.Raw.GetUnitFromHandlePrototype(handle => ObjectOf(Game.World.Get<Unit>(handle))));
         Entry(CWidget.Addresses.GetWidgetFromHandle, "GetWidgetFromHandle", new CWidget.Raw.GetWidgetFromHandlePrototype(handle => (CWidget*)ObjectOf(Game.World.Get<Widget>(handle))));
-        Entry(CWidget.Addresses.CWidget__SetModel, "CWidget::SetModel", new CWidget.Raw.CWidget__SetModelPrototype((widget, path) => Game.Say($"{AgentOf((nint)widget)}: model {Marshal.PtrToStringUTF8(path)}")));
-        Entry(War3.Addresses.SpriteSetTexture, "SpriteSetTexture", new War3.Raw.SpriteSetTexturePrototype((sprite, texture, id) => Game.Say($"{sprites.GetValueOrDefault(sprite)}: texture {texture} in slot {id}")));
+        Entry(CWidget.Addresses.CWidget__SetModel, "CWidget::SetModel", new CWidget.Raw.CWidget__SetModelPrototype(SetModel));
+        Entry(War3.Addresses.SpriteSetTexture, "SpriteSetTexture", new War3.Raw.SpriteSetTexturePrototype(SetSpriteTexture));
         Entry(CUnit.Addresses.CUnit__DispatchUnitEvent, "CUnit::DispatchUnitEvent", new CUnit.Raw.CUnit__DispatchUnitEventPrototype(DispatchUnitEvent));
-        Entry(CUnit.Addresses.CUnit__GetAbilityById, "CUnit::GetAbilityById", new CUnit.Raw.CUnit__GetAbilityByIdPrototype((_, _, _, _, _, _) => null));
-        Entry(PluginOffsets.CUnitDealDamage, "CUnit::DealDamage", new Native5((_, damage, _, _, _) => damage));
-        Entry(PluginOffsets.CUnitDispatchDamagedEvent, "CUnit::DispatchDamagedEvent", new Native3((_, _, _) => 0));
+        Entry(CUnit.Addresses.CUnit__GetAbilityById, "CUnit::GetAbilityById", new CUnit.Raw.CUnit__GetAbilityByIdPrototype((unit, id, _, _, _, _) => GetAbilityById(unit, id)));
+        Entry(PluginOffsets.CUnitDealDamage, "CUnit::DealDamage", new DealDamagePrototype(DealDamageImplementation));
+        Entry(PluginOffsets.CUnitDispatchDamagedEvent, "CUnit::DispatchDamagedEvent", new DispatchDamagedEventPrototype(DispatchDamagedEventImplementation));
 
         // The network: a broadcast command comes back to every player on the next turn.
         Entry(CNetCommandSyncStoreInteger.Addresses.Broadcast, "CNetCommandSyncStoreInteger::Broadcast", new CNetCommandSyncStoreInteger.Raw.BroadcastPrototype(Broadcast));
         Entry(PluginOffsets.ReadCNetCommandSyncStoreInteger, "ReadCNetCommandSyncStoreInteger", new ReadNetCommandPrototype((_, _) => { }));
+
+        WriteUnitEntries();
 
         // The script natives, at their own addresses. The game's others answer 0 and say so.
         var played = natives.ToDictionary(n => n.Name);
@@ -249,9 +249,10 @@ public static unsafe partial class Routines
         game->GameState = gameState;
         *(CGameWar3**)War3.Addresses.CGameWar3Object = game;
 
-        var gameUI = (CGameUI*)Allocate(sizeof(CGameUI));
+        var gameUI = NewGameUI();
         gameUI->UnitMessage = (CSimpleMessageFrame*)Allocate(0x10);
         *(CGameUI**)War3.Addresses.CGameUIObject = gameUI;
+        WriteInput(gameUI);
 
         *(CInputObserver**)CInputObserver.Addresses.CurrentInputObserver = (CInputObserver*)Allocate(0x10);
 
@@ -479,7 +480,8 @@ public static unsafe partial class Routines
             ((CWidget*)agent.Object)->Sprite = Allocate(0x10);
             sprites[((CWidget*)agent.Object)->Sprite] = agent;
         }
-        if (agent is Unit unit) ((CUnit*)agent.Object)->OwnerId = unit.Owner.Id;
+        if (agent is Unit unit) MakeUnit(unit, (CUnit*)agent.Object);
+        WriteAgentHeader(agent);
         objects[agent.Object] = agent;
         return agent.Object;
     }
@@ -556,20 +558,7 @@ public static unsafe partial class Routines
     /// </summary>
     public static void PressKey(char key)
     {
-        var observer = (CObserver*)CInputObserver.Current;
-
-        var down = (CKeyEvent*)Allocate(sizeof(CKeyEvent));
-        down->Event.Id = EventId.WM_KEYDOWN;
-        down->Key = char.ToUpperInvariant(key);
-        Game.Say($"input: key {char.ToUpperInvariant(key)} goes down");
-        DispatchEvent(observer, (CEvent*)down);
-        Free((nint)down);
-
-        var up = (CCharEvent*)Allocate(sizeof(CCharEvent));
-        up->Event.Id = EventId.WM_KEYUP;
-        up->Char = key;
-        Game.Say($"input: key {char.ToUpperInvariant(key)} goes up, typing '{key}'");
-        DispatchEvent(observer, (CEvent*)up);
-        Free((nint)up);
+        KeyDown(key);
+        KeyUp(key);
     }
 }

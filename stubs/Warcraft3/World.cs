@@ -32,6 +32,12 @@ public sealed class Player(int id) : Agent
 public abstract class Widget : Agent
 {
     public float Life { get; set; }
+
+    /// <summary>
+    /// The model the game gave the widget, and the textures on its sprite: slot → texture file.
+    /// </summary>
+    public string? Model { get; set; }
+    public Dictionary<int, string?> Textures { get; } = new();
 }
 
 public sealed class Unit(Player owner, int typeId, float x, float y, float facing) : Widget
