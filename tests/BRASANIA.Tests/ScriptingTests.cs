@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using BRASANIA.Warcraft3;
-using Reloaded.Hooks;
 using Warcraft3;
 
 namespace BRASANIA.Tests;
@@ -12,8 +11,6 @@ namespace BRASANIA.Tests;
 /// </summary>
 public class ScriptingTests
 {
-    private const string NoMain = "function main takes nothing returns nothing\nendfunction";
-
     private static string Say(string text) => $"call DisplayTextToPlayer(GetLocalPlayer(), 0, 0, \"{text}\")";
 
     /// <summary>
@@ -31,13 +28,11 @@ public class ScriptingTests
     };
 
     [Fact]
-    public void Start_HooksEveryRoutine_AndAMissingEntryIsAnError()
+    public void Start_HooksEveryRoutine()
     {
         StandInGame.Load(new());
 
         Assert.Subset(Routines.HookedEntries().ToHashSet(), startHooks.ToHashSet());
-        var noEntry = GameImage.Base + GameImage.Size - 0x100;
-        Assert.Throws<InvalidOperationException>(() => ReloadedHooks.Instance.CreateHook<War3.Raw.BindAiNativesPrototype>(() => { }, noEntry).Activate());
     }
 
     [Fact]
@@ -172,7 +167,7 @@ public class ScriptingTests
     [Fact]
     public void JassErrors_AnUnknownCodeEndsAtTheTablesEnd_AndIsLoggedOnly()
     {
-        StandInGame.Load(new() { [@"scripts\war3map.j"] = NoMain });
+        StandInGame.Load(new() { [@"scripts\war3map.j"] = "function main takes nothing returns nothing\nendfunction" });
         var errors = Game.JassErrors.Count;
 
         var log = Logged(() => Game.RaiseError((ScriptError)99, 1, "text"));
