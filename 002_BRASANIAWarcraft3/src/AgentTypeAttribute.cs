@@ -7,10 +7,10 @@ namespace BRASANIA.Warcraft3;
 [AttributeUsage(AttributeTargets.Struct)]
 public sealed class AgentTypeAttribute : Attribute
 {
-    public string TypeId { get; }
+    public string AgentId { get; }
 
     public AgentTypeAttribute(string typeId)
     {
-        TypeId = typeId;
+        AgentId = typeId;
     }
 }
