@@ -10,7 +10,6 @@ namespace BRASANIA.Warcraft3;
 [StructLayout(LayoutKind.Explicit)]
 public unsafe struct CAbility
 {
-    [FieldOffset(0x0C)] private Key key;
     [FieldOffset(0x24)] private Key nextKey;
     [FieldOffset(0x34)] public ObjectId AbilityId;
     /// <summary>
@@ -19,14 +18,9 @@ public unsafe struct CAbility
     [FieldOffset(0x54)] public AbilDataCacheNode* Data;
 
     /// <summary>
-    /// Same in-place views as in the CAbility* structs: they only reach the game object when this
-    /// struct is used through a pointer into its memory.
-    /// </summary>
-    public ref Key<CAbility> Key => ref Unsafe.AsRef<Key<CAbility>>(Unsafe.AsPointer(ref key));
-
-    /// <summary>
     /// The unit's ability list continues through this key; it resolves to null after the last
-    /// ability.
+    /// ability. Like the views of the CAbility* structs, it only reaches the game object when this
+    /// struct is used through a pointer into its memory.
     /// </summary>
     public ref Key<CUnitRefList> NextKey => ref Unsafe.AsRef<Key<CUnitRefList>>(Unsafe.AsPointer(ref nextKey));
 }

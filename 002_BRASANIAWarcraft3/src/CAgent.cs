@@ -24,5 +24,5 @@ public struct CAgent
 public struct CSelectable
 {
     [FieldOffset(0x0C)]
-    public Key<CAgent> Key;
+    public Key<CAgent> Key; // Not in the first commit: the stand-in game serves this value.
 }

@@ -78,7 +78,7 @@ public unsafe struct CGameUI
     /// <summary>
     /// Reads the game UI pointer the engine keeps at War3.Addresses.CGameUIObject, null while there
     /// is none. Creating one takes the game's own routine, which the first commit does not give,
-    /// so a1 and a2 (the routine's arguments, e.g. 1 for the local player's UI) change nothing here.
+    /// so a1 and a2 (the routine's arguments) change nothing here.
     /// </summary>
     public static CGameUI* GetOrCreate(int a1 = 0, int a2 = 0)
     {

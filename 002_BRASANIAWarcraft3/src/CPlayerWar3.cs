@@ -11,23 +11,12 @@ public unsafe struct CPlayerWar3
 {
     public static class Addresses
     {
-        public static readonly nint GetPlayerFromHandle = Module.ToModule(0x1200600); // Not in the first commit: the stand-in game serves this value.
         public static readonly nint CPlayerWar3__DispatchPlayerEvent = Module.ToModule(0x1200610); // Not in the first commit: the stand-in game serves this value.
         public static readonly nint CPlayerWar3__DispatchPlayerUnitEvent = Module.ToModule(0x1200620); // Not in the first commit: the stand-in game serves this value.
     }
 
     public static class Raw
     {
-        /// <summary>
-        /// Null when the handle is not a player.
-        /// </summary>
-        [Function(CallingConventions.Cdecl)]
-        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public unsafe delegate CPlayerWar3* GetPlayerFromHandlePrototype(int playerHandle);
-
-        public static readonly GetPlayerFromHandlePrototype GetPlayerFromHandle =
-            Marshal.GetDelegateForFunctionPointer<GetPlayerFromHandlePrototype>(Addresses.GetPlayerFromHandle);
-
         [Function(CallingConventions.MicrosoftThiscall)]
         [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
         public unsafe delegate void CPlayerWar3__DispatchPlayerEventPrototype(CPlayerWar3* player, int eventId, int a3, int a4, int a5);
@@ -43,9 +32,12 @@ public unsafe struct CPlayerWar3
             Marshal.GetDelegateForFunctionPointer<CPlayerWar3__DispatchPlayerUnitEventPrototype>(Addresses.CPlayerWar3__DispatchPlayerUnitEvent);
     }
 
+    /// <summary>
+    /// The game's player of that script player, found by its id.
+    /// </summary>
     public static CPlayerWar3* FromHandle(JassPlayer player)
     {
-        return Raw.GetPlayerFromHandle((int)player.Handle);
+        return CGameWar3.Current->GetPlayerFromId(Native.GetPlayerId(player));
     }
 
     /// <summary>

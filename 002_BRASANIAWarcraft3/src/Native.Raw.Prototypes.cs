@@ -12,8 +12,7 @@ public static partial class Native
     public static partial class Raw
     {
         /// <summary>
-        /// The natives whose prototype files were missing, declared from the arguments their wrappers
-        /// pass, in the mapping the other prototypes follow (integer JassInteger or JassObjectId,
+        /// Declared from the arguments their wrappers pass, in the mapping the other prototypes follow (integer JassInteger or JassObjectId,
         /// real JassRealArg in and JassRealRet out, string JassStringArg in and JassStringRet out).
         /// Both attributes name cdecl, as for every other native.
         /// </summary>

@@ -187,7 +187,6 @@ public static unsafe partial class Routines
         Entry(HashTable.Addresses.Get, "HashTable::Get", new HashTable.Raw.GetPrototype((_, _, _) => null));
 
         // Players, units and widgets: the game's objects behind the script handles.
-        Entry(CPlayerWar3.Addresses.GetPlayerFromHandle, "GetPlayerFromHandle", new CPlayerWar3.Raw.GetPlayerFromHandlePrototype(handle => (CPlayerWar3*)ObjectOf(Game.World.Get<Player>(handle))));
         Entry(CGameWar3.Addresses.CGameWar3__GetPlayerFromId, "CGameWar3::GetPlayerFromId", new CGameWar3.Raw.CGameWar3__GetPlayerFromIdPrototype((_, id) => (CPlayerWar3*)ObjectOf(Game.World.GetPlayer(id))));
         Entry(CPlayerWar3.Addresses.CPlayerWar3__DispatchPlayerEvent, "CPlayerWar3::DispatchPlayerEvent", new CPlayerWar3.Raw.CPlayerWar3__DispatchPlayerEventPrototype(DispatchPlayerEvent));
         Entry(CPlayerWar3.Addresses.CPlayerWar3__DispatchPlayerUnitEvent, "CPlayerWar3::DispatchPlayerUnitEvent", new CPlayerWar3.Raw.CPlayerWar3__DispatchPlayerUnitEventPrototype(DispatchPlayerUnitEvent));

@@ -9,18 +9,13 @@ namespace BRASANIA.Warcraft3.Jass;
 /// </summary>
 public unsafe struct JassInstance
 {
-    public static class Addresses
-    {
-        public static readonly nint RunFunction = Module.ToModule(0x1200000); // Not in the first commit: the stand-in game serves this value.
-    }
-
     public static class Raw
     {
         /// <summary>
         /// The virtual machine's run-function-by-name routine, the one config and main go through.
         /// It is hooked, never called from here.
         /// </summary>
-        public static readonly nint RunFunctionPtr = Addresses.RunFunction;
+        public static readonly nint RunFunctionPtr = Module.ToModule(0x1200000); // Not in the first commit: the stand-in game serves this value.
 
         /// <summary>
         /// A member routine of the instance, so the instance travels as thiscall "this", as it does

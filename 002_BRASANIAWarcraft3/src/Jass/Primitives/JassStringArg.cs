@@ -26,5 +26,5 @@ public readonly unsafe struct JassStringArg(NativeString1* value)
     /// </summary>
     public nint GetPointer() => Pointer == 0 ? 0 : ((NativeString1*)Pointer)->GetStringPtr();
 
-    public override string? ToString() => Pointer == 0 || (nint)((NativeString1*)Pointer)->Value == 0 ? null : ((NativeString1*)Pointer)->Value->ToString();
+    public override string? ToString() => Memory.ReadString(GetPointer());
 }

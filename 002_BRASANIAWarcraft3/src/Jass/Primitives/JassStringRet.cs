@@ -19,6 +19,6 @@ public readonly struct JassStringRet(int handle)
     public static unsafe implicit operator string?(JassStringRet value)
     {
         var record = War3.HandleToNativeString(value.Handle);
-        return (nint)record == 0 || (nint)record->Value == 0 ? null : record->Value->ToString();
+        return record == null ? null : Memory.ReadString(record->GetStringPtr());
     }
 }
