@@ -5,6 +5,7 @@ using System.Text;
 using KeraLua;
 using Serilog;
 using BRASANIA.Reflection;
+using Vanara.PInvoke;
 using BRASANIA.Warcraft3;
 using BRASANIA.Warcraft3.Jass;
 using BRASANIA.Warcraft3.Jass.Primitives;

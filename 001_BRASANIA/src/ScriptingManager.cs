@@ -1,6 +1,7 @@
 using Reloaded.Hooks.Definitions;
 using System;
 using System.Collections.Generic;
+using System.Security.Cryptography;
 using static BRASANIA.Warcraft3.Jass.JassInstance.Raw;
 using static BRASANIA.Warcraft3.War3.Raw;
 using RunFunctionPrototype = BRASANIA.Warcraft3.Jass.JassInstance.Raw.RunFunctionPrototype;

@@ -113,10 +113,6 @@ namespace Reloaded.Hooks.Definitions.Enums
     }
 }
 
-namespace Reloaded.Hooks.Definitions.Structs
-{
-}
-
 namespace Reloaded.Hooks.Definitions.X86
 {
     public enum CallingConventions

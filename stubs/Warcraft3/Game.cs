@@ -1,7 +1,6 @@
 // Stand-in for Warcraft III's game process: it starts BRASANIA as the launcher does, then loads a map
 // folder and runs its scripting in the game's order, through the routines of the module image.
 using System.Runtime.InteropServices;
-using System.Text;
 using BRASANIA;
 using BRASANIA.Warcraft3;
 using BRASANIA.Warcraft3.Jass;
@@ -250,22 +249,9 @@ public static unsafe partial class Game
     /// </summary>
     private static string? ReadGameFile(string gamePath, out string? readPath)
     {
-        readPath = null;
-        var pPath = Marshal.StringToCoTaskMemUTF8(gamePath);
-        try
-        {
-            nint data = 0;
-            int size = 0;
-            if (War3.Raw.ReadAllBytes(pPath, &data, &size, 1) == 0 || data == 0) return null;
-            readPath = Routines.LastRead ?? gamePath;
-            var text = Encoding.UTF8.GetString((byte*)data, size);
-            War3.Free(data);
-            return text;
-        }
-        finally
-        {
-            Marshal.FreeCoTaskMem(pPath);
-        }
+        var text = War3.ReadAllText(gamePath);
+        readPath = text is null ? null : Routines.LastRead ?? gamePath;
+        return text;
     }
 
     private static void ListNatives()

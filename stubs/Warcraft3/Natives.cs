@@ -137,7 +137,7 @@ public static unsafe partial class Natives
         var owner = World.Get<Player>(player);
         if (owner is null) return 0;
         var unit = World.Add(new Unit(owner, I(typeId), R(x), R(y), R(facing)) { Life = 100 });
-        Game.Say($"CreateUnit: {unit} '{unit.TypeName}' for {owner.Name} at ({unit.X}, {unit.Y})");
+        Game.Say(string.Create(CultureInfo.InvariantCulture, $"CreateUnit: {unit} '{unit.TypeName}' for {owner.Name} at ({unit.X}, {unit.Y})"));
         return unit.Handle;
     }
 

@@ -3,7 +3,6 @@
 // events frames raise to the observers they registered with (through CObserver::DispatchEvent).
 using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Text;
 using System.Text.RegularExpressions;
 using BRASANIA.Warcraft3;
 
@@ -521,15 +520,13 @@ public static unsafe partial class Routines
     private static int ReadFrameDefinitions(nint path)
     {
         var name = Marshal.PtrToStringUTF8(path) ?? "";
-        nint data = 0;
-        int size = 0;
-        if (War3.Raw.ReadAllBytes(path, &data, &size, 1) == 0 || data == 0)
+        var text = War3.ReadAllText(name);
+        if (text is null)
         {
             Game.Say($"FDFileRead {name}: no such file");
             return 0;
         }
-        var definitions = ParseFrameDefinitions(Encoding.UTF8.GetString((byte*)data, size));
-        War3.Free(data);
+        var definitions = ParseFrameDefinitions(text);
         foreach (var definition in definitions) frameDefinitions[definition.Name] = definition;
         Game.Say($"FDFileRead {name}: frame definitions {string.Join(", ", definitions.Select(d => $"{d.Name} ({d.Type})"))}");
         return 1;

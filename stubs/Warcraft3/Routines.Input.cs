@@ -41,10 +41,11 @@ public static unsafe partial class Routines
     /// <summary>
     /// Every map starts from the same input: no key or mouse button held, the cursor at the screen's
     /// corner, the game's window in the focus with its client area there too (800 x 600), and the
-    /// mouse over nothing.
+    /// mouse over nothing; no network command of the last map is still on its way.
     /// </summary>
     public static void ResetInput()
     {
+        netCommands.Clear();
         foreach (var key in keysDown) User32.SetKeyState(key, false);
         keysDown.Clear();
         Desktop.SetCursor(0, 0);

@@ -1,6 +1,7 @@
 // Stand-in for Warcraft III's Game.dll: the routines behind units, their abilities, widgets' models
 // and textures, and damage, doing their work on the game objects (CUnit, CAbility, AbilDataCacheNode)
 // that the host writes with the project's own struct types.
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -237,7 +238,7 @@ public static unsafe partial class Routines
 
         var life = target.Life;
         target.Life -= *damage;
-        Game.Say($"CUnit::DealDamage: {target} takes {*damage} damage from {AgentOf((nint)data->Source)?.ToString() ?? "no unit"}, life {life} -> {target.Life}");
+        Game.Say(string.Create(CultureInfo.InvariantCulture, $"CUnit::DealDamage: {target} takes {*damage} damage from {AgentOf((nint)data->Source)?.ToString() ?? "no unit"}, life {life} -> {target.Life}"));
         if (target.Life <= 0)
         {
             MarkDead(target);
@@ -252,7 +253,7 @@ public static unsafe partial class Routines
     private static void DispatchDamagedEventImplementation(CUnit* unit, float* damage, CUnit* source)
     {
         if (AgentOf((nint)unit) is not Unit target) return;
-        Game.Say($"CUnit::DispatchDamagedEvent: {target} is damaged by {AgentOf((nint)source)?.ToString() ?? "no unit"}, {*damage}");
+        Game.Say(string.Create(CultureInfo.InvariantCulture, $"CUnit::DispatchDamagedEvent: {target} is damaged by {AgentOf((nint)source)?.ToString() ?? "no unit"}, {*damage}"));
         Natives.Damaged(target, damage, AgentOf((nint)source) as Unit);
     }
 }

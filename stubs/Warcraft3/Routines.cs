@@ -1,6 +1,7 @@
 // Stand-in for Warcraft III's Game.dll: the game routines the plug-in calls or hooks, written as entries
 // of the module image, and the game globals the plug-in reads, written at their offsets with the
 // project's own struct types.
+using System.Globalization;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using BRASANIA.Warcraft3;
@@ -450,7 +451,7 @@ public static unsafe partial class Routines
     {
         var variable = Marshal.PtrToStringUTF8(name) ?? "";
         Game.Script.SetReal(variable, value);
-        Game.Say($"CGameWar3::UpdateVariable: the script's real {variable} = {value}");
+        Game.Say(string.Create(CultureInfo.InvariantCulture, $"CGameWar3::UpdateVariable: the script's real {variable} = {value}"));
     }
 
     private static int DispatchEventImplementation(CObserver* observer, CEvent* e)

@@ -225,7 +225,7 @@ public sealed class Script
             {
                 (int a, int b) => a + b,
                 (int or float, int or float) => Convert.ToSingle(value) + Convert.ToSingle(right),
-                _ when value is string || right is string => $"{value}{right}",
+                _ when value is string || right is string => string.Create(CultureInfo.InvariantCulture, $"{value}{right}"),
                 _ => throw new ScriptException(ScriptError.SyntaxError, e.Line, "+ on non-numbers"),
             };
         }

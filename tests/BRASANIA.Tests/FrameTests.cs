@@ -14,12 +14,12 @@ public class FrameTests
     private static List<string> Run(string body, string input = "") =>
         StandInGame.Load(new()
         {
-            ["war3map.lua"] = "function main()\nlocal print = function(s) _G.print('> ' .. tostring(s)) end\n"
+            ["war3map.lua"] = "function main()\n" + StandInGame.MarkedPrint
                 + "BlzLoadTOCFile('UI\\\\Frames.toc')\nlocal ui = BlzGetOriginFrame(ConvertOriginFrameType(0), 0)\n" + body + "\nend",
             [@"UI\Frames.toc"] = "UI\\Frames.fdf\n\n",
             [@"UI\Frames.fdf"] = "Frame \"GLUETEXTBUTTON\" \"Button\" {\n Frame \"TEXT\" \"ButtonText\" {\n }\n}\n",
             ["input.txt"] = input,
-        }, 3).Where(l => l.StartsWith("unit message: > ")).Select(l => l["unit message: > ".Length..]).ToList();
+        }, 3).Printed();
 
     [Fact]
     public void FramesMadeByNameAndByTypeKeepWhatIsSetAndAreFoundByName()

@@ -13,10 +13,10 @@ public class InputTests
     private static List<string> Run(string body, string input = "") =>
         StandInGame.Load(new()
         {
-            ["war3map.lua"] = "function main()\nlocal print = function(s) _G.print('> ' .. tostring(s)) end\n"
+            ["war3map.lua"] = "function main()\n" + StandInGame.MarkedPrint
                 + "local u = CreateUnit(Player(0), FourCC('hfoo'), 0, 0, 0)\n" + body + "\nend",
             ["input.txt"] = input,
-        }, 3).Where(l => l.StartsWith("unit message: > ")).Select(l => l["unit message: > ".Length..]).ToList();
+        }, 3).Printed();
 
     [Fact]
     public void SyncDataComesBackToTheTrigger()
@@ -63,7 +63,7 @@ public class InputTests
     /// </summary>
     [Theory]
     [InlineData("target hfoo", "true true")]
-    [InlineData("hover none", "false false")]
+    [InlineData("hover hfoo", "true false")]
     public void MouseModeDecidesTheUnitUnderTheMouse(string input, string expected)
     {
         var prints = Run("""

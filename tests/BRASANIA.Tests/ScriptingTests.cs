@@ -102,15 +102,17 @@ public class ScriptingTests
             "UpdateVariable: the script's real x = 1.5", "unit message: globals.x 1.5", "text to Player 1: x 1.500");
     }
 
-    [Fact]
-    public void ManagedCallbacks_RunWhenTheGameRunsTheCode_AndTheirResultComesBack()
+    [Theory]
+    [InlineData("true")]
+    [InlineData("false")]
+    public void ManagedCallbacks_RunWhenTheGameRunsTheCode_AndTheirResultComesBack(string result)
     {
         var lines = StandInGame.Load(new()
         {
-            ["war3map.lua"] = """
+            ["war3map.lua"] = $$"""
                 function main()
                     local t = CreateTrigger()
-                    TriggerAddCondition(t, Condition(function() return true end))
+                    TriggerAddCondition(t, Condition(function() return {{result}} end))
                     TriggerAddAction(t, function() print('action ' .. tostring(GetTriggeringTrigger() == t)) end)
                     print('evaluate ' .. tostring(TriggerEvaluate(t)))
                     TriggerExecute(t)
@@ -118,7 +120,7 @@ public class ScriptingTests
                 """,
         });
 
-        AssertInOrder(lines, "unit message: evaluate true", "unit message: action true");
+        AssertInOrder(lines, $"unit message: evaluate {result}", "unit message: action true");
     }
 
     [Fact]

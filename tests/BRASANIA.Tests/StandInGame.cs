@@ -14,6 +14,22 @@ internal static class StandInGame
     private static readonly Lazy<int> start = new(() => Game.Start(false, false, AppContext.BaseDirectory));
 
     /// <summary>
+    /// The last map's folder: a test may still read it after Load returns, so it goes at the next Load.
+    /// </summary>
+    private static string? folder;
+
+    /// <summary>
+    /// Lua for the start of a map's main: print then marks its lines, so Printed picks them out.
+    /// </summary>
+    public const string MarkedPrint = "local print = function(s) _G.print('> ' .. tostring(s)) end\n";
+
+    /// <summary>
+    /// What the map printed through MarkedPrint's print, in order.
+    /// </summary>
+    public static List<string> Printed(this List<string> lines) =>
+        lines.Where(l => l.StartsWith("unit message: > ")).Select(l => l["unit message: > ".Length..]).ToList();
+
+    /// <summary>
     /// Writes the files (name → text, backslashes allowed) into a new map folder, loads it, plays the
     /// given game time, and returns the lines the game said meanwhile (Lua prints come as
     /// "unit message: ...").
@@ -21,7 +37,8 @@ internal static class StandInGame
     public static List<string> Load(Dictionary<string, string> files, float seconds = 0)
     {
         Assert.Equal(0, start.Value);
-        var folder = Directory.CreateTempSubdirectory("brasania-map-").FullName;
+        if (folder is not null) Directory.Delete(folder, true);
+        folder = Directory.CreateTempSubdirectory("brasania-map-").FullName;
         foreach (var (name, text) in files)
         {
             var path = Path.Combine(folder, name.Replace('\\', '/'));

@@ -16,11 +16,11 @@ public class UnitTests
     {
         var map = new Dictionary<string, string>(files ?? new())
         {
-            ["war3map.lua"] = "function main()\nlocal print = function(s) _G.print('> ' .. tostring(s)) end\n"
+            ["war3map.lua"] = "function main()\n" + StandInGame.MarkedPrint
                 + "local u = CreateUnit(Player(0), FourCC('hfoo'), 0, 0, 0)\n"
                 + "local g = CreateUnit(Player(1), FourCC('ogru'), 0, 0, 0)\n" + body + "\nend",
         };
-        return StandInGame.Load(map).Where(l => l.StartsWith("unit message: > ")).Select(l => l["unit message: > ".Length..]).ToList();
+        return StandInGame.Load(map).Printed();
     }
 
     private static Unit UnitOfType(string type) => Game.World.Agents.OfType<Unit>().Single(u => u.TypeName == type);

@@ -15,13 +15,11 @@ internal class BlzNatives
 {
     private readonly CustomNatives natives;
     private readonly ManagedCallbacks managedCallbacks;
-    private readonly StateEvents stateEvents;
 
     public BlzNatives(CustomNatives natives, ManagedCallbacks managedCallbacks, INativeManager nativeManager, StateEvents stateEvents)
     {
         this.natives = natives;
         this.managedCallbacks = managedCallbacks;
-        this.stateEvents = stateEvents;
         // The key event filters belong to the triggers of one script environment.
         stateEvents.ScriptEnvironmentReset += (_, _) => keyEventFilters.Clear();
 
@@ -242,7 +240,7 @@ internal class BlzNatives
                     "SetEventWeaponType", "(Hweapontype;)B");
                 binder.BindNative<Damage.SetEventAttackTypePrototype>(damage.SetEventAttackType, "Blz",
                     "SetEventAttackType", "(Hattacktype;)B");
-                binder.BindNative<Damage.GetEventDamageTargetPrototype>(damage.GetEventDamageTarget, "Blz",
+                binder.BindNative<Prototypes.GetJassUnit>(damage.GetEventDamageTarget, "Blz",
                     "GetEventDamageTarget", "()Hunit;");
             }
             // Mouse, keyboard, sync

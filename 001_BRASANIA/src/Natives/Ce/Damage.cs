@@ -196,12 +196,6 @@ internal partial class Damage
     }
 
     /// <summary>
-    /// No prototype of the first commit has this shape; GetEventDamageTarget is bound with it.
-    /// </summary>
-    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    public delegate JassUnit GetEventDamageTargetPrototype();
-
-    /// <summary>
     /// Inside a DealDamage call the natives answer from its DamageData; outside one the game's own
     /// native runs.
     /// </summary>

@@ -1,5 +1,3 @@
-using System;
-using System.Linq;
 using BRASANIA.Warcraft3;
 using BRASANIA.Warcraft3.Jass;
 using BRASANIA.Warcraft3.Jass.Primitives;
@@ -11,8 +9,9 @@ namespace BRASANIA.Natives.Ce;
 /// <summary>
 /// The frame work the natives ask for, done through the game: its frame definitions
 /// (War3.FrameDefCreateFrame), the CTextFrame routines for text frames, the virtual function table
-/// every frame shares for showing, hiding, destroying and enabling (its slots as CTextFrame names
-/// them), CFrame's routines for the rest, and the game UI for its own frames.
+/// slots CTextFrame names for showing, hiding, destroying and enabling (taken to be the same for
+/// every frame: the first commit gives them for CTextFrame only), CFrame's routines for the rest,
+/// and the game UI for its own frames.
 /// </summary>
 internal partial class Frame
 {
@@ -103,7 +102,7 @@ internal partial class Frame
     {
         new FrameEventData(frame, trigger, eventId);
         if (_frameEventId.TryGetValue(eventId, out var gameEventId))
-            GameEvents.Raw.CObserver__RegisterEvent((CObserver*)frame, (int)gameEventId, (int)gameEventId, (CObserver*)CGameUI.GetOrCreate(1, 0));
+            GameEvents.Raw.CObserver__RegisterEvent((CObserver*)frame, (int)gameEventId, (int)gameEventId, (CObserver*)CGameUI.GetOrCreate(1, 0)); // Not in the first commit: the stand-in game serves this value.
         return 0;
     }
 
@@ -316,8 +315,8 @@ internal partial class Frame
     /// </summary>
     public unsafe int FrameGetName(CFrame* frame)
     {
-        string? name = Memory.ReadString(CFrame.Raw.CFrame__GetName(frame));
-        return name == null ? 0 : War3.StringToHandle(name);
+        var name = CFrame.Raw.CFrame__GetName(frame);
+        return name == 0 ? 0 : War3.StringToHandle(name);
     }
 
     public unsafe void FrameClick(CFrame* frame) => CFrame.Raw.CFrame__Click(frame);
