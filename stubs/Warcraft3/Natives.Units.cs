@@ -27,7 +27,6 @@ public static unsafe partial class Natives
         new("UnitDamageTarget", "(Hunit;Hwidget;RBBHattacktype;Hdamagetype;Hweapontype;)B", new Native8(UnitDamageTarget)),
 
         // The Convert natives of common.j: a value of these types is its integer.
-        new("ConvertUnitEvent", "(I)Hunitevent;", new Native1(i => I(i))),
         new("ConvertPlayerUnitEvent", "(I)Hplayerunitevent;", new Native1(i => I(i))),
         new("ConvertAttackType", "(I)Hattacktype;", new Native1(i => I(i))),
         new("ConvertDamageType", "(I)Hdamagetype;", new Native1(i => I(i))),

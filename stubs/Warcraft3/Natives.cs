@@ -47,10 +47,7 @@ public static unsafe partial class Natives
 
     public static List<NativeDefinition> Definitions() => new()
     {
-        // Player. The stand-in world has 28 player slots (Sync.cs takes ids below 28), the last four
-        // of them neutral.
-        new("GetBJMaxPlayers", "()I", new Native0(() => World.PlayerSlots - 4)),
-        new("GetBJMaxPlayerSlots", "()I", new Native0(() => World.PlayerSlots)),
+        // Player. The stand-in world has 28 player slots (Sync.cs takes ids below 28).
         new("Player", "(I)Hplayer;", new Native1(id => Handle(World.GetPlayer(I(id))))),
         new("GetLocalPlayer", "()Hplayer;", new Native0(() => Handle(World.GetPlayer(0)))),
         new("GetPlayerId", "(Hplayer;)I", new Native1(p => World.Get<Player>(p)?.Id ?? -1)),
@@ -60,9 +57,6 @@ public static unsafe partial class Natives
         new("I2S", "(I)S", new Native1(i => Str(I(i).ToString(CultureInfo.InvariantCulture)))),
         new("R2S", "(R)S", new Native1(r => Str(R(r).ToString("0.000", CultureInfo.InvariantCulture)))),
         new("S2I", "(S)I", new Native1(s => ParseLeadingInteger(S(s)))),
-        new("I2R", "(I)R", new Native1(i => Real(I(i)))),
-        new("R2I", "(R)I", new Native1(r => (int)R(r))),
-        new("StringLength", "(S)I", new Native1(s => S(s)?.Length ?? 0)),
         new("SubString", "(SII)S", new Native3((s, start, end) => Str(SubString(S(s), I(start), I(end))))),
         // As the game's other Convert natives, it gives back its integer.
         new("ConvertMouseButtonType", "(I)Hmousebuttontype;", new Native1(i => i)),
@@ -73,7 +67,6 @@ public static unsafe partial class Natives
         new("GetUnitName", "(Hunit;)S", new Native1(u => Str(UnitName(World.Get<Unit>(u))))),
         new("GetOwningPlayer", "(Hunit;)Hplayer;", new Native1(u => Handle(World.Get<Unit>(u)?.Owner))),
         new("GetUnitX", "(Hunit;)R", new Native1(u => Real(World.Get<Unit>(u)?.X ?? 0))),
-        new("GetUnitY", "(Hunit;)R", new Native1(u => Real(World.Get<Unit>(u)?.Y ?? 0))),
         new("GetWidgetLife", "(Hwidget;)R", new Native1(w => Real(World.Get<Widget>(w)?.Life ?? 0))),
         new("SetWidgetLife", "(Hwidget;R)V", new Native2(SetWidgetLife)),
         new("KillUnit", "(Hunit;)V", new Native1(KillUnit)),
@@ -89,8 +82,6 @@ public static unsafe partial class Natives
         new("TriggerEvaluate", "(Htrigger;)B", new Native1(t => Bool(World.Get<Trigger>(t) is { } trigger && Evaluate(trigger)))),
         new("TriggerExecute", "(Htrigger;)V", new Native1(t => { if (World.Get<Trigger>(t) is { } trigger) Execute(trigger); return 0; })),
         new("IsTriggerEnabled", "(Htrigger;)B", new Native1(t => Bool(World.Get<Trigger>(t)?.Enabled ?? false))),
-        new("EnableTrigger", "(Htrigger;)V", new Native1(t => { if (World.Get<Trigger>(t) is { } trigger) trigger.Enabled = true; return 0; })),
-        new("DisableTrigger", "(Htrigger;)V", new Native1(t => { if (World.Get<Trigger>(t) is { } trigger) trigger.Enabled = false; return 0; })),
         new("GetTriggeringTrigger", "()Htrigger;", new Native0(() => firing.TryPeek(out var f) ? f.Trigger.Handle : 0)),
         new("GetTriggerEventId", "()Heventid;", new Native0(() => firing.TryPeek(out var f) ? f.EventId : 0)),
         new("GetTriggerPlayer", "()Hplayer;", new Native0(() => firing.TryPeek(out var f) ? Handle(f.Player) : 0)),
@@ -103,7 +94,6 @@ public static unsafe partial class Natives
         // Timers
         new("CreateTimer", "()Htimer;", new Native0(() => Handle(World.Add(new Timer())))),
         new("TimerStart", "(Htimer;RBC)V", new Native4(TimerStart)),
-        new("PauseTimer", "(Htimer;)V", new Native1(t => { if (World.Get<Timer>(t) is { } timer) timer.Running = false; return 0; })),
         new("GetExpiredTimer", "()Htimer;", new Native0(() => expired.TryPeek(out var timer) ? timer.Handle : 0)),
 
         // Images: the texture goes through the game's texture loader.

@@ -24,7 +24,6 @@ public static unsafe partial class Routines
     /// </summary>
     private static readonly Dictionary<string, uint> convertNatives = new()
     {
-        ["ConvertUnitEvent"] = 0x1220000, // Not in the first commit: the stand-in game serves this value.
         ["ConvertPlayerUnitEvent"] = 0x1220010, // Not in the first commit: the stand-in game serves this value.
         ["ConvertAttackType"] = 0x1220020, // Not in the first commit: the stand-in game serves this value.
         ["ConvertDamageType"] = 0x1220030, // Not in the first commit: the stand-in game serves this value.
