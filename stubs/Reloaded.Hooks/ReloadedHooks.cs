@@ -101,7 +101,6 @@ namespace Reloaded.Hooks.Definitions
 
     public interface IReverseWrapper<T>
     {
-        nint WrapperPointer { get; }
     }
 }
 
