@@ -105,21 +105,36 @@ public unsafe partial struct AbilDataCacheNode
     /// Storm.SMemFree. Level data is copied deep: with InlinedLevels -1 the levels behind
     /// extendedData are copied into the same block, right after the 0x214-byte record, and the
     /// copy's extendedData points there, so one SMemFree releases both (AbilityLevelData holds no
-    /// pointers, so a byte copy is complete). UIDef is copied shallow: the copy shares the game's UI
-    /// record, so UI strings written through the copy change every ability of this type.
+    /// pointers, so a byte copy is complete). The UI record and its string lists follow in the same
+    /// block and the copy's UIDef points there, so UI strings written through the copy change only
+    /// this copy; the strings themselves stay shared, as a write puts in a new one.
     /// </summary>
     public AbilDataCacheNode* Clone()
     {
         const int size = 0x214;
         var levels = InlinedLevels == -1 ? this.extendedLevels : 0;
         var levelsSize = levels * sizeof(AbilityLevelData);
-        var clone = (AbilDataCacheNode*)Storm.SMemAlloc((uint)(size + levelsSize));
+        var lists = (TSFixedArray<Pointer<byte>>*)UIDef;
+        var listCount = sizeof(AbilityUIDef) / sizeof(TSFixedArray<Pointer<byte>>);
+        var uiSize = sizeof(AbilityUIDef);
+        for (var i = 0; i < listCount; i++)
+            uiSize += lists[i].Length * sizeof(Pointer<byte>);
+        var clone = (AbilDataCacheNode*)Storm.SMemAlloc((uint)(size + levelsSize + uiSize));
         fixed (AbilDataCacheNode* self = &this)
             Buffer.MemoryCopy(self, clone, size, size);
         if (levels > 0)
         {
             clone->extendedData = (AbilityLevelData*)((byte*)clone + size);
             Buffer.MemoryCopy(this.extendedData, clone->extendedData, levelsSize, levelsSize);
+        }
+        clone->UIDef = (AbilityUIDef*)((byte*)clone + size + levelsSize);
+        *clone->UIDef = *UIDef;
+        var copies = (TSFixedArray<Pointer<byte>>*)clone->UIDef;
+        var items = (Pointer<byte>*)(clone->UIDef + 1);
+        for (var i = 0; i < listCount; i++)
+        {
+            copies[i].CopyItemsTo(items);
+            items += copies[i].Length;
         }
         return clone;
     }

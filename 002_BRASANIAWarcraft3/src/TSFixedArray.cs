@@ -8,7 +8,7 @@ public unsafe struct TSFixedArray<T>
     where T : unmanaged
 {
     private readonly int size1;
-    private readonly T* data;
+    private T* data;
     private readonly int size2;
 
     public int Length => size1;
@@ -19,5 +19,14 @@ public unsafe struct TSFixedArray<T>
         // For example, -1 becomes 0xFFFFFFFF.
         if ((uint)index >= (uint)size1) throw new IndexOutOfRangeException();
         return &data[index];
+    }
+
+    /// <summary>
+    /// Copies the items into copy, which has room for Length of them, and makes this array use it.
+    /// </summary>
+    public void CopyItemsTo(T* copy)
+    {
+        Buffer.MemoryCopy(data, copy, size1 * sizeof(T), size1 * sizeof(T));
+        data = copy;
     }
 }

@@ -28,6 +28,7 @@ public static unsafe partial class Natives
 
         // The Convert natives of common.j: a value of these types is its integer.
         new("ConvertPlayerUnitEvent", "(I)Hplayerunitevent;", new Native1(i => I(i))),
+        new("ConvertUnitEvent", "(I)Hunitevent;", new Native1(i => I(i))),
         new("ConvertAttackType", "(I)Hattacktype;", new Native1(i => I(i))),
         new("ConvertDamageType", "(I)Hdamagetype;", new Native1(i => I(i))),
         new("ConvertWeaponType", "(I)Hweapontype;", new Native1(i => I(i))),

@@ -28,6 +28,7 @@ public static unsafe partial class Routines
         ["ConvertAttackType"] = 0x1220020, // Not in the first commit: the stand-in game serves this value.
         ["ConvertDamageType"] = 0x1220030, // Not in the first commit: the stand-in game serves this value.
         ["ConvertWeaponType"] = 0x1220040, // Not in the first commit: the stand-in game serves this value.
+        ["ConvertUnitEvent"] = 0x1220050, // Not in the first commit: the stand-in game serves this value.
     };
 
     private static DealDamagePrototype? dealDamage;
@@ -212,6 +213,10 @@ public static unsafe partial class Routines
         data->WeaponSound = (WeaponSound)weaponType;
         data->IsAttack = attack ? 1 : 0;
         data->IsRanged = ranged ? 1 : 0;
+        // The stand-in's packing: the attack, damage and weapon type a byte each, from the lowest;
+        // the attack flags 1 for an attack, 2 for a ranged one.
+        data->DamageTypes = (DamageType)(attackType | damageType << 8 | weaponType << 16);
+        data->AttackFlags = data->IsAttack | data->IsRanged << 1;
         var damage = (float*)Allocate(sizeof(float));
         *damage = amount;
         try

@@ -53,42 +53,53 @@ public class UnitTests
 
     /// <summary>
     /// Both units' abilities share their type's data until one is written: that one gets its own
-    /// copy.
+    /// copy, of its levels and of its UI strings.
     /// </summary>
-    [Fact]
-    public void AbilityLevelFieldChangesOnlyThatUnitsAbility()
+    [Theory]
+    [InlineData("IntegerLevel", "Hbz1", ", 0", "7", "7 0")]
+    [InlineData("String", "anam", "", "\"Dawn Light\"", "Dawn Light AHbz")]
+    public void AbilityFieldChangesOnlyThatUnitsAbility(string kind, string id, string level, string value, string expected)
     {
-        var prints = Run("""
+        var prints = Run($"""
             UnitAddAbility(u, FourCC("AHbz"))
             UnitAddAbility(g, FourCC("AHbz"))
-            local field = ConvertAbilityIntegerLevelField(FourCC("Hbz1"))
-            BlzSetAbilityIntegerLevelField(BlzGetUnitAbility(u, FourCC("AHbz")), field, 0, 7)
-            print(BlzGetAbilityIntegerLevelField(BlzGetUnitAbility(u, FourCC("AHbz")), field, 0) .. " "
-                .. BlzGetAbilityIntegerLevelField(BlzGetUnitAbility(g, FourCC("AHbz")), field, 0))
+            local field = ConvertAbility{kind}Field(FourCC("{id}"))
+            BlzSetAbility{kind}Field(BlzGetUnitAbility(u, FourCC("AHbz")), field{level}, {value})
+            print(BlzGetAbility{kind}Field(BlzGetUnitAbility(u, FourCC("AHbz")), field{level}) .. " "
+                .. BlzGetAbility{kind}Field(BlzGetUnitAbility(g, FourCC("AHbz")), field{level}))
             """);
-        Assert.Equal(["7 0"], prints);
+        Assert.Equal([expected], prints);
         var shared = Routines.SharedAbilityData(0x4148627A);
         Assert.NotEqual(shared, Routines.AbilitiesOf(UnitOfType("hfoo")).Single().Data);
         Assert.Equal(shared, Routines.AbilitiesOf(UnitOfType("ogru")).Single().Data);
     }
 
-    [Fact]
-    public void DamageEventReadsAndChangesTheDamage()
+    /// <summary>
+    /// The plug-in's damaged event and the game's own (52, of the unit) read and change the damage
+    /// alike; the damage types and attack flags are those UnitDamageTarget was given.
+    /// </summary>
+    [Theory]
+    [InlineData("TriggerRegisterPlayerUnitEvent(t, Player(1), ConvertPlayerUnitEvent(308), nil)")]
+    [InlineData("TriggerRegisterUnitEvent(t, g, ConvertUnitEvent(52))")]
+    public void DamageEventReadsAndChangesTheDamage(string register)
     {
-        var prints = Run("""
+        var prints = Run($"""
             local t = CreateTrigger()
-            TriggerRegisterPlayerUnitEvent(t, Player(1), ConvertPlayerUnitEvent(308), nil)
+            {register}
             TriggerAddAction(t, function()
                 print(tostring(GetEventDamageSource() == u) .. " " .. GetEventDamage() .. " "
                     .. tostring(BlzGetEventAttackType() == ConvertAttackType(1)) .. " "
                     .. tostring(BlzGetEventDamageType() == ConvertDamageType(4)) .. " "
                     .. tostring(BlzGetEventWeaponType() == ConvertWeaponType(5)))
+                local types = CeGetEventDamageTypes()
+                CeSetEventDamageTypes(nil)
+                print(tostring(types) .. " " .. tostring(CeGetEventAttackFlags()) .. " " .. tostring((CeGetEventDamageTypes())))
                 BlzSetEventDamage(12)
             end)
             UnitDamageTarget(u, g, 30, true, false, ConvertAttackType(1), ConvertDamageType(4), ConvertWeaponType(5))
             print(GetWidgetLife(g))
             """);
-        Assert.Equal(["true 30.0 true true true", "88.0"], prints);
+        Assert.Equal(["true 30.0 true true true", "damagetypes: 050401 attackflags: 000001 nil", "88.0"], prints);
     }
 
     /// <summary>

@@ -421,7 +421,7 @@ unsafe partial class InstanceAbility
         if (AbilityFields.AbilityStringField.TryGetValue(fieldId, out var getter))
         {
             // The game keeps the string, so it is copied into Storm memory. Strings sit in the UI
-            // record, which the clone shares with the other abilities of this type.
+            // record, of which the clone holds its own copy.
             MakeAbilityDataUnique(ability);
             *(nint*) getter(ability) = new StormString(value.ToString() ?? string.Empty).Handle;
             return true;
@@ -617,7 +617,7 @@ unsafe partial class InstanceAbility
 
         if (AbilityFields.StringLevel.TryGetValue(fieldId, out var getter))
         {
-            // As in SetAbilityStringField: a Storm copy, written into the shared UI record.
+            // As in SetAbilityStringField: a Storm copy, written into the clone's UI record.
             MakeAbilityDataUnique(ability);
             *(nint*) getter(ability, level) = new StormString(value.ToString() ?? string.Empty).Handle;
             return true;

@@ -193,6 +193,10 @@ internal partial class Damage
         }
         
         CUnit__DispatchDamagedEventHook.OriginalFunction(self, damage, source);
+
+        // And again after the game's own EVENT_UNIT_DAMAGED, whose handlers may change it too.
+        if (owner != null && eventDataStack.TryPeek(out unitDamagingEventData))
+            *damage = unitDamagingEventData.Data->Amount;
     }
 
     /// <summary>
@@ -216,7 +220,8 @@ internal partial class Damage
     }
 
     /// <summary>
-    /// The new amount reaches the game when CUnit__DispatchDamagedEvent copies it back.
+    /// The new amount reaches the game when CUnit__DispatchDamagedEvent copies it back, before and
+    /// after the game's own damaged event.
     /// </summary>
     private unsafe void SetEventDamage(JassRealArg damage)
     {
