@@ -27,11 +27,11 @@ namespace BRASANIA
 
         /// <summary>
         /// This is true when the child type is the parent type itself or any of its ancestors. It
-        /// throws when the child type is not recorded.
+        /// is false when the child type is not recorded.
         /// </summary>
         public bool ChildHasParent(string childType, string parentType)
         {
-            for (var type = this.types[childType]; type is not null; type = type.Parent) if (type.Name == parentType) return true;
+            for (var type = this.types.GetValueOrDefault(childType); type is not null; type = type.Parent) if (type.Name == parentType) return true;
             return false;
         }
     }

@@ -97,6 +97,7 @@ internal class LuaEngine : IScriptingEngine, IDisposable
             var luaToUserData = typeof(Lua).GetMethod("ToUserData", new[] { typeof(int) })!;
             var luaToJassHandle = typeof(LuaExtensions).GetMethod("ToJassHandle", new[] { typeof(Lua), typeof(int), typeof(string) })!;
             var luaPushBoolean = typeof(Lua).GetMethod("PushBoolean", new[] { typeof(bool) })!;
+            var luaPushNil = typeof(Lua).GetMethod("PushNil", Type.EmptyTypes)!;
             var luaPushLightUserData = typeof(Lua).GetMethod("PushLightUserData", new[] { typeof(nint) })!;
             var luaPushJassHandle = typeof(LuaExtensions).GetMethod("PushJassHandle", new[] { typeof(Lua), typeof(nint), typeof(string) })!;
             var luaPushInteger = typeof(Lua).GetMethod("PushInteger", new[] { typeof(long) })!;
@@ -264,8 +265,7 @@ internal class LuaEngine : IScriptingEngine, IDisposable
                     il.Emit(OpCodes.Ret);
                     break;
                 case nameof(JassTypes.@string): //raw_string
-                    // A zero string pointer pushes nothing and returns 0 results. Lua then sees no
-                    // value, which reads as nil.
+                    // A zero string pointer pushes nil, so Lua gets a value either way.
                     var skip = il.DefineLabel();
                     il.EmitLdloc_S((byte)(args.Count + 1));
                     il.Emit(OpCodes.Brfalse_S, skip);
@@ -275,14 +275,16 @@ internal class LuaEngine : IScriptingEngine, IDisposable
                     il.EmitLd(1);
                     il.Emit(OpCodes.Ret);
                     il.MarkLabel(skip);
-                    il.EmitLd(0);
+                    il.EmitLdloc_S(0);
+                    il.Emit(OpCodes.Call, luaPushNil);
+                    il.EmitLd(1);
                     il.Emit(OpCodes.Ret);
                     break;
                 case nameof(JassTypes.code): //code
                     throw new InvalidOperationException("'code' cannot be a native return type.");
                 default:
-                    // Handles follow the same rule: a zero handle yields no result instead of a
-                    // wrapped empty handle.
+                    // Handles follow the same rule: a zero handle yields nil instead of a wrapped
+                    // empty handle.
                     skip = il.DefineLabel();
                     il.EmitLdloc_S((byte)(args.Count + 1));
                     il.Emit(OpCodes.Brfalse_S, skip);
@@ -293,7 +295,9 @@ internal class LuaEngine : IScriptingEngine, IDisposable
                     il.EmitLd(1);
                     il.Emit(OpCodes.Ret);
                     il.MarkLabel(skip);
-                    il.EmitLd(0);
+                    il.EmitLdloc_S(0);
+                    il.Emit(OpCodes.Call, luaPushNil);
+                    il.EmitLd(1);
                     il.Emit(OpCodes.Ret);
                     break;
             }

@@ -100,10 +100,11 @@ internal static class LuaExtensions
     public static unsafe void PushJassHandle(this Lua lua, nint handle, string type)
     {
         // The cache only belongs to one Lua state; switching states drops every cached reference.
-        if (lua != luaContext)
+        // A coroutine's calls come with wrappers of their own, so the state is its main thread.
+        if (lua.MainThread != luaContext)
         {
             references.Clear();
-            luaContext = lua;
+            luaContext = lua.MainThread;
         }
 
         if (!references.TryGetValue(type, out var objects))

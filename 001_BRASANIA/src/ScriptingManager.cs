@@ -124,6 +124,9 @@ namespace BRASANIA
         {
 
             var functionName = W3.Memory.ReadString(pFunctionName);
+            // A nested call (a run-by-name from a script) gives its outer call's override back once the
+            // game's function has returned.
+            var outer = War3.JassInstanceOverride;
 
             try
             {
@@ -186,7 +189,9 @@ namespace BRASANIA
                 War3.JassInstanceOverride = null;
             }
 
-            return jassInstance__RunFunctionLocalHook.OriginalFunction.Invoke(jass, pFunctionName, returnValue, a4, limit, a6);
+            var result = jassInstance__RunFunctionLocalHook.OriginalFunction.Invoke(jass, pFunctionName, returnValue, a4, limit, a6);
+            War3.JassInstanceOverride = outer;
+            return result;
         }
 
 

@@ -254,14 +254,15 @@ public static unsafe partial class Game
         return text;
     }
 
+    /// <summary>
+    /// The bound natives by kind, each kind where its first native was bound.
+    /// </summary>
     private static void ListNatives()
     {
-        var own = Routines.NativeNames;
-        var ownBound = BoundNatives.Where(n => own.Contains(n.Name)).Select(n => n.Name).ToList();
-        var added = BoundNatives.Where(n => !own.Contains(n.Name)).ToList();
-        Say($"natives bound: {BoundNatives.Count}, of the game ({ownBound.Count}): {string.Join(", ", ownBound)}");
-        foreach (var group in added.GroupBy(n => PrefixOf(n.Name)))
-            Say($"  added {group.Key} ({group.Count()}): {string.Join(", ", group.Select(n => n.Name))}");
+        Say($"natives bound: {BoundNatives.Count}, in binding order:");
+        foreach (var group in BoundNatives.GroupBy(n => Routines.NativeNames.Contains(n.Name) ? "of the game"
+            : Routines.AiNativeNames.Contains(n.Name) ? "of the game's AI" : "added " + PrefixOf(n.Name)))
+            Say($"  {group.Key} ({group.Count()}): {string.Join(", ", group.Select(n => n.Name))}");
     }
 
     private static string PrefixOf(string name)

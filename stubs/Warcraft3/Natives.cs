@@ -106,6 +106,15 @@ public static unsafe partial class Natives
         new("BlzSetEventDamage", "(R)V", new Native1(SetEventDamage)),
     };
 
+    /// <summary>
+    /// Natives of the game's AI script (common.ai), bound by BindAiNatives.
+    /// </summary>
+    public static List<NativeDefinition> AiDefinitions() => new()
+    {
+        new("DebugS", "(S)V", new Native1(s => { Game.Say($"DebugS: {S(s)}"); return 0; })),
+        new("GetPlayerUnitTypeCount", "(Hplayer;I)I", new Native2((p, id) => World.Agents.OfType<Unit>().Count(u => u.Owner.Handle == p && u.TypeId == I(id)))),
+    };
+
     private static int ParseLeadingInteger(string? text)
     {
         if (text is null) return 0;

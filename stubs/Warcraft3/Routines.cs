@@ -121,6 +121,18 @@ public static unsafe partial class Routines
     private static readonly Dictionary<string, nint> nativeAddresses = new();
     private static readonly List<NativeDefinition> natives = Natives.Definitions();
 
+    /// <summary>
+    /// Entries of the natives of the game's AI script, which no file of the first commit gives an
+    /// address.
+    /// </summary>
+    private static readonly Dictionary<string, uint> aiNativeOffsets = new()
+    {
+        ["DebugS"] = 0x1230000, // Not in the first commit: the stand-in game serves this value.
+        ["GetPlayerUnitTypeCount"] = 0x1230010, // Not in the first commit: the stand-in game serves this value.
+    };
+    private static readonly List<NativeDefinition> aiNatives = Natives.AiDefinitions();
+    public static HashSet<string> AiNativeNames { get; } = aiNatives.Select(n => n.Name).ToHashSet();
+
     // The host's own calls into routines that the plug-in hooks go through these entries.
     public static JassInstance.Raw.RunFunctionPrototype RunFunctionByName = null!;
     public static JassErrorHandlerPrototype JassErrorHandler = null!;
@@ -205,6 +217,7 @@ public static unsafe partial class Routines
         Entry(PluginOffsets.ReadCNetCommandSyncStoreInteger, "ReadCNetCommandSyncStoreInteger", new ReadNetCommandPrototype((_, _) => { }));
 
         WriteUnitEntries();
+        foreach (var native in aiNatives) Entry(aiNativeOffsets[native.Name], native.Name, native.Implementation);
 
         // The script natives, at their own addresses. The game's others answer 0 and say so.
         var played = natives.ToDictionary(n => n.Name);
@@ -334,7 +347,9 @@ public static unsafe partial class Routines
 
     private static void BindAiNatives()
     {
-        Game.Say("BindAiNatives: the stand-in game has no AI natives of its own");
+        Game.Say($"BindAiNatives: binding the game's {aiNatives.Count} AI natives through BindNative");
+        foreach (var native in aiNatives)
+            War3.BindNative(GameImage.At(aiNativeOffsets[native.Name]), Marshal.StringToCoTaskMemUTF8(native.Name), Marshal.StringToCoTaskMemUTF8(native.Signature));
     }
 
     private static void BindNative(nint function, nint name, nint signature)

@@ -49,6 +49,8 @@ public class ScriptingTests
         Assert.Subset(names.ToHashSet(), Routines.NativeNames);
         Assert.Contains(("CreateUnit", "(Hplayer;IRRR)Hunit;"), Game.BoundNatives.Select(n => (n.Name, n.Signature)));
         Assert.Subset(names.ToHashSet(), new HashSet<string> { "BlzGetOriginFrame", "CeSetWidgetModel", "DzGetMouseX", "EXGetUnitAbility" });
+        // The add-on natives come after the game's AI natives.
+        Assert.True(names.IndexOf("GetPlayerUnitTypeCount") < names.FindIndex(n => n.StartsWith("Ce")));
     }
 
     [Fact]
@@ -61,6 +63,7 @@ public class ScriptingTests
             ["war3map.lua"] = """
                 function config() print('lua config') end
                 function main()
+                    ExecuteFunc('Helper')
                     print('lua main')
                     local u = CreateUnit(Player(0), FourCC('hfoo'), 128.0, -64.0, 0.0)
                     SetWidgetLife(u, 42.5)
@@ -68,15 +71,36 @@ public class ScriptingTests
                         SubString('BRASANIA', 0, 4), GetUnitX(u), GetWidgetLife(u), GetUnitTypeId(u) == 0x68666F6F and 'hfoo' or '?',
                         tostring(GetOwningPlayer(u) == Player(0)), tostring(IsTriggerEnabled(CreateTrigger())) }, ' '))
                     GetUnitTypeId(Player(0))
+                    GetUnitTypeId(globals)
                 end
                 """,
             [@"scripts\war3map.j"] = $"function config takes nothing returns nothing\n{Say("jass config")}\nendfunction\n"
+                + $"function Helper takes nothing returns nothing\n{Say("jass helper")}\nendfunction\n"
                 + $"function main takes nothing returns nothing\n{Say("jass main")}\nendfunction",
         }));
 
         AssertInOrder(lines, "unit message: blizzard from the map", "unit message: lua config", "text to Player 1: jass config",
-            "unit message: lua main", "unit message: 2 Player 3 43 1.500 BRAS 128.0 42.5 hfoo true true", "text to Player 1: jass main");
+            "text to Player 1: jass helper", "unit message: lua main", "unit message: 2 Player 3 43 1.500 BRAS 128.0 42.5 hfoo true true", "text to Player 1: jass main");
         Assert.Contains("player is not a child of unit", log);
+        Assert.Contains("globals is not a child of unit", log);
+    }
+
+    [Fact]
+    public void LuaValues_HandlesKeepTheirIdentityAfterACoroutine_AndANullStringOrHandleIsNil()
+    {
+        var lines = StandInGame.Load(new()
+        {
+            ["war3map.lua"] = """
+                function main()
+                    local p = Player(0)
+                    local t = { [p] = 'found' }
+                    coroutine.wrap(function() CreateTrigger() end)()
+                    print(table.concat({ tostring(t[Player(0)]), tostring(rawequal(p, Player(0))), tostring(Player(99)), tostring(GetPlayerName(Player(99))) }, ' '))
+                end
+                """,
+        });
+
+        AssertInOrder(lines, "unit message: found true nil nil");
     }
 
     [Fact]
