@@ -47,7 +47,9 @@ public static unsafe partial class Natives
 
     public static List<NativeDefinition> Definitions() => new()
     {
-        // Player. The stand-in world has 28 player slots (Sync.cs takes ids below 28).
+        // Player. The stand-in world has 28 player slots (Sync.cs takes ids below 28), the last four
+        // of them neutral.
+        new("GetBJMaxPlayers", "()I", new Native0(() => World.PlayerSlots - 4)),
         new("Player", "(I)Hplayer;", new Native1(id => Handle(World.GetPlayer(I(id))))),
         new("GetLocalPlayer", "()Hplayer;", new Native0(() => Handle(World.GetPlayer(0)))),
         new("GetPlayerId", "(Hplayer;)I", new Native1(p => World.Get<Player>(p)?.Id ?? -1)),

@@ -1,9 +1,11 @@
 // Stand-in for Warcraft III's Game.dll: the local player's input. Keys go to the input observer
 // through CObserver::DispatchEvent; the desktop (cursor, game window, pressed keys and mouse
-// buttons) is the stand-in desktop's state; what the mouse is over is kept by the game UI's select
-// and target modes, whose selectables resolve through their keys to the game's agents.
+// buttons) is the stand-in desktop's state; mouse buttons and moves raise the local player's mouse
+// events through CPlayerWar3::DispatchPlayerEvent; what the mouse is over is kept by the game UI's
+// select and target modes, whose selectables resolve through their keys to the game's agents.
 using System.Globalization;
 using BRASANIA.Warcraft3;
+using BRASANIA.Warcraft3.Jass.Enums;
 using Vanara.PInvoke;
 
 namespace Warcraft3;
@@ -14,6 +16,11 @@ public static unsafe partial class Routines
     /// Virtual-key codes of the mouse buttons, as User32.GetAsyncKeyState takes them.
     /// </summary>
     private static readonly Dictionary<string, int> mouseButtons = new() { ["left"] = 1, ["right"] = 2, ["middle"] = 4 };
+
+    /// <summary>
+    /// The modifier keys that an input line may hold with a key.
+    /// </summary>
+    private static readonly Dictionary<string, MetaKeys> metaKeys = new() { ["shift"] = MetaKeys.Shift, ["ctrl"] = MetaKeys.Control, ["alt"] = MetaKeys.Alt };
 
     private static readonly HashSet<int> keysDown = new();
 
@@ -59,9 +66,11 @@ public static unsafe partial class Routines
 
     /// <summary>
     /// Plays one line of the local player's input (input.txt without its time):
-    /// "a" presses and releases key a; "down a" and "up a" press or release it alone; "down left"
-    /// and "up left" (or right, middle) a mouse button; "mouse x y" moves the cursor to screen
-    /// (x, y); "window x y width height" places the game window's client area; "focus game" or
+    /// "a" presses and releases key a; "down a" and "up a" press or release it alone, "down ctrl+a"
+    /// presses it with modifier keys held (shift, ctrl, alt), "down return" and "up return" the
+    /// Return key; "down left" and "up left" (or right, middle) press or release a mouse button and
+    /// "mouse x y" moves the cursor to screen (x, y), each raising the local player's mouse event;
+    /// "window x y width height" places the game window's client area; "focus game" or
     /// "focus away" gives the focus to the game's window or another one; "hover hfoo" and
     /// "target hfoo" put the mouse over the first unit of that type while selecting or while
     /// picking a target, "hover none" over nothing.
@@ -77,16 +86,18 @@ public static unsafe partial class Routines
             case "down" or "up" when mouseButtons.TryGetValue(action[1], out var button):
                 SetKeyState(button, action[0] == "down");
                 Game.Say($"input: mouse button {action[1]} goes {action[0]}");
+                RaiseMouseEvent(action[0] == "down" ? JassPlayerEvent.MOUSE_DOWN : JassPlayerEvent.MOUSE_UP);
                 break;
             case "down":
-                KeyDown(action[1][0]);
+                KeyDown(ParseKey(action[1], out var held), held);
                 break;
             case "up":
-                KeyUp(action[1][0]);
+                KeyUp(ParseKey(action[1], out _));
                 break;
             case "mouse":
                 Desktop.SetCursor(number(1), number(2));
                 Game.Say($"input: the cursor moves to ({number(1)}, {number(2)})");
+                RaiseMouseEvent(JassPlayerEvent.MOUSE_MOVE);
                 break;
             case "window":
                 Desktop.SetClientArea(number(1), number(2), number(3), number(4));
@@ -121,6 +132,27 @@ public static unsafe partial class Routines
         }
     }
 
+    /// <summary>
+    /// A key of an input line: one character, or "return", after the modifier keys held with it
+    /// ("ctrl+a", "shift+alt+return").
+    /// </summary>
+    private static char ParseKey(string text, out MetaKeys held)
+    {
+        held = 0;
+        while (text.IndexOf('+') is > 0 and var at && metaKeys.TryGetValue(text[..at], out var meta))
+        {
+            held |= meta;
+            text = text[(at + 1)..];
+        }
+        return text == "return" ? '\r' : text[0];
+    }
+
+    /// <summary>
+    /// The game raises the local player's mouse events as player events.
+    /// </summary>
+    private static void RaiseMouseEvent(JassPlayerEvent mouseEvent) =>
+        ((CPlayerWar3*)ObjectOf(Game.World.GetPlayer(0)))->DispatchPlayerEvent(0x80200 + (int)mouseEvent, 0, 0, 0);
+
     private static void SetKeyState(int key, bool isDown)
     {
         User32.SetKeyState(key, isDown);
@@ -128,18 +160,20 @@ public static unsafe partial class Routines
     }
 
     /// <summary>
-    /// The local player presses a key: it is held from now on, and the input observer gets a
-    /// key-down event through CObserver::DispatchEvent.
+    /// The local player presses a key, with the given modifier keys held: it is held from now on,
+    /// and the input observer gets a key-down event through CObserver::DispatchEvent (Return's
+    /// key-down has an event of its own).
     /// </summary>
-    public static void KeyDown(char key)
+    public static void KeyDown(char key, MetaKeys held = 0)
     {
         var code = char.ToUpperInvariant(key);
         SetKeyState(code, true);
 
         var down = (CKeyEvent*)Allocate(sizeof(CKeyEvent));
-        down->Event.Id = EventId.WM_KEYDOWN;
+        down->Event.Id = code == '\r' ? EventId.WM_KEYDOWN_VK_RETURN : EventId.WM_KEYDOWN;
+        down->MetaKeys = held;
         down->Key = code;
-        Game.Say($"input: key {code} goes down");
+        Game.Say($"input: key {KeyName(code)} goes down" + (held == 0 ? "" : $" with {held} held"));
         DispatchEvent((CObserver*)CInputObserver.Current, (CEvent*)down);
         Free((nint)down);
     }
@@ -156,8 +190,10 @@ public static unsafe partial class Routines
         var up = (CCharEvent*)Allocate(sizeof(CCharEvent));
         up->Event.Id = EventId.WM_KEYUP;
         up->Char = key;
-        Game.Say($"input: key {code} goes up, typing '{key}'");
+        Game.Say($"input: key {KeyName(code)} goes up, typing '{KeyName(key)}'");
         DispatchEvent((CObserver*)CInputObserver.Current, (CEvent*)up);
         Free((nint)up);
     }
+
+    private static string KeyName(char key) => key == '\r' ? "Return" : key.ToString();
 }

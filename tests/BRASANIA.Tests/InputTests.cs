@@ -18,29 +18,68 @@ public class InputTests
             ["input.txt"] = input,
         }, 3).Printed();
 
-    [Fact]
-    public void SyncDataComesBackToTheTrigger()
+    /// <summary>
+    /// Dz registers the sync event for every player slot (GetBJMaxPlayers of them).
+    /// </summary>
+    [Theory]
+    [InlineData("CeTriggerRegisterPlayerSyncEvent(t, Player(0), \"p\", false)", "CeSendSyncData", "true")]
+    [InlineData("DzTriggerRegisterSyncData(t, \"p\", false)", "DzSyncData", "nil")]
+    public void SyncDataComesBackToTheTrigger(string register, string send, string sent)
     {
-        var prints = Run("""
+        var prints = Run($$"""
             local t = CreateTrigger()
-            CeTriggerRegisterPlayerSyncEvent(t, Player(0), "p", false)
+            {{register}}
             TriggerAddAction(t, function() print(CeGetTriggerSyncPrefix() .. " " .. CeGetTriggerSyncData()) end)
-            print(CeSendSyncData("p", "hello"))
+            print({{send}}("p", "hello"))
             """);
-        Assert.Equal(["true", "p hello"], prints);
+        Assert.Equal([sent, "p hello"], prints);
     }
 
+    /// <summary>
+    /// Return's own key-down event is the one that runs a key-up registration.
+    /// </summary>
     [Theory]
-    [InlineData("a", true)]
-    [InlineData("b", false)]
-    public void KeyEventFiresForItsKeyWhileTheKeyIsDown(string key, bool fires)
+    [InlineData("ConvertOsKeyType(0x41), 0, true", "down a", "65 0 true true")]
+    [InlineData("ConvertOsKeyType(0x41), 0, true", "down b", null)]
+    [InlineData("ConvertOsKeyType(0x41), 2, true", "down ctrl+a", "65 2 true true")]
+    [InlineData("ConvertOsKeyType(0x0D), 0, false", "down return", "13 0 false true")]
+    public void KeyEventFiresForItsKeyMetaKeysAndState(string registration, string input, string? fired)
+    {
+        var prints = Run($$"""
+            local t = CreateTrigger()
+            BlzTriggerRegisterPlayerKeyEvent(t, Player(0), {{registration}})
+            TriggerAddAction(t, function() print(DzGetTriggerKey() .. " " .. BlzGetTriggerPlayerMetaKey() .. " "
+                .. tostring(BlzGetTriggerPlayerIsKeyDown()) .. " " .. tostring(DzIsKeyDown(DzGetTriggerKey()))) end)
+            """, "1 " + input);
+        Assert.Equal(fired is null ? [] : [fired], prints);
+    }
+
+    /// <summary>
+    /// Two keys of one player share one player event; another player's key does not run for this one.
+    /// </summary>
+    [Fact]
+    public void KeyTriggerRunsOnceForItsPlayersKey()
     {
         var prints = Run("""
             local t = CreateTrigger()
-            BlzTriggerRegisterPlayerKeyEvent(t, Player(0), ConvertOsKeyType(0x41), 0, true)
-            TriggerAddAction(t, function() print(DzGetTriggerKey() .. " " .. tostring(DzIsKeyDown(DzGetTriggerKey()))) end)
-            """, $"1 down {key}");
-        Assert.Equal(fires ? ["65 true"] : [], prints);
+            BlzTriggerRegisterPlayerKeyEvent(t, Player(0), ConvertOsKeyType(0x42), 0, true)
+            BlzTriggerRegisterPlayerKeyEvent(t, Player(0), ConvertOsKeyType(0x43), 0, true)
+            BlzTriggerRegisterPlayerKeyEvent(t, Player(1), ConvertOsKeyType(0x5A), 0, true)
+            TriggerAddAction(t, function() print(DzGetTriggerKey()) end)
+            """, "1 down b\n1 down z");
+        Assert.Equal(["66"], prints);
+    }
+
+    [Fact]
+    public void MouseButtonsAndMovesRunDzMouseTriggers()
+    {
+        var prints = Run("""
+            function OnUp() print("up " .. GetPlayerId(GetTriggerPlayer())) end
+            DzTriggerRegisterMouseEvent(CreateTrigger(), 1, 0, false, "OnUp")
+            DzTriggerRegisterMouseEventByCode(CreateTrigger(), 1, 1, false, function() print("down") end)
+            DzTriggerRegisterMouseMoveEventByCode(CreateTrigger(), false, function() print("move " .. DzGetMouseX()) end)
+            """, "1 mouse 5 6\n1 down left\n1 up left");
+        Assert.Equal(["move 5", "down", "up 0"], prints);
     }
 
     [Fact]
@@ -77,6 +116,7 @@ public class InputTests
     [Theory]
     [InlineData(2, "middle", true)]
     [InlineData(1, "right", false)]
+    [InlineData(3, "right", true)]
     public void MouseButtonTypeReadsItsOwnButton(int type, string button, bool down)
     {
         var prints = Run($$"""

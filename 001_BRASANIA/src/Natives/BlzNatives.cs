@@ -261,17 +261,19 @@ internal class BlzNatives
     }
 
     /// <summary>
-    /// Key, meta keys and key state of each BlzTriggerRegisterPlayerKeyEvent, by trigger handle.
+    /// Player id, key, meta keys and key state of each BlzTriggerRegisterPlayerKeyEvent, with the
+    /// player event it shares, by trigger handle.
     /// </summary>
-    private readonly Dictionary<nint, List<(int Key, int MetaKey, bool KeyDown)>> keyEventFilters = new();
+    private readonly Dictionary<nint, List<(int Player, int Key, int MetaKey, bool KeyDown, JassEvent Event)>> keyEventFilters = new();
 
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     private delegate JassEvent TriggerRegisterPlayerKeyEventPrototype(JassTrigger trigger, JassPlayer player, JassInteger key, JassInteger metaKey, JassBoolean keyDown);
 
     /// <summary>
-    /// Registers the Ce key down or key up event for the player. On its first registration the
-    /// trigger gets one condition that lets a key event through only when key, meta keys and state
-    /// match one of the trigger's registrations; its other events pass.
+    /// Registers the Ce key down or key up event for the player, once per trigger, player and key
+    /// state. On its first registration the trigger gets one condition that lets a key event through
+    /// only when player, key, meta keys and state match one of the trigger's registrations; its other
+    /// events pass.
     /// </summary>
     private JassEvent TriggerRegisterPlayerKeyEvent(JassTrigger trigger, JassPlayer player, JassInteger key, JassInteger metaKey, JassBoolean keyDown)
     {
@@ -287,11 +289,16 @@ internal class BlzNatives
                 if (pressed == 0)
                     return 1;
 
-                return filters.Contains((pressed, keyboard.GetTriggerPlayerMetaKeys(), keyboard.GetTriggerPlayerIsKeyDown())) ? 1 : 0;
+                var filter = (Native.GetPlayerId(Native.GetTriggerPlayer()), pressed, (int)keyboard.GetTriggerPlayerMetaKeys(), (bool)keyboard.GetTriggerPlayerIsKeyDown());
+                return filters.Exists(f => (f.Player, f.Key, f.MetaKey, f.KeyDown) == filter) ? 1 : 0;
             })));
         }
 
-        filters.Add((key, metaKey, keyDown));
-        return Native.TriggerRegisterPlayerEvent(trigger, player, keyDown ? Keyboard.EVENT_PLAYER_KEY_DOWN : Keyboard.EVENT_PLAYER_KEY_UP);
+        var playerId = Native.GetPlayerId(player);
+        var @event = filters.Find(f => f.Player == playerId && f.KeyDown == keyDown).Event;
+        if (@event == JassEvent.None)
+            @event = Native.TriggerRegisterPlayerEvent(trigger, player, keyDown ? Keyboard.EVENT_PLAYER_KEY_DOWN : Keyboard.EVENT_PLAYER_KEY_UP);
+        filters.Add((playerId, key, metaKey, keyDown, @event));
+        return @event;
     }
 }

@@ -7,9 +7,9 @@ namespace BRASANIA.Warcraft3.Jass.Enums;
 public enum JassMouseButtonType
 {
     /// <summary>
-    /// Bit values rather than ordinals, though the type is not marked Flags.
+    /// The values of common.j's ConvertMouseButtonType: left 1, middle 2, right 3.
     /// </summary>
     MOUSE_BUTTON_TYPE_LEFT = (1 << 0),
     MOUSE_BUTTON_TYPE_MIDDLE = (1 << 1),
-    MOUSE_BUTTON_TYPE_RIGHT = (1 << 2),
+    MOUSE_BUTTON_TYPE_RIGHT = 3,
 }
