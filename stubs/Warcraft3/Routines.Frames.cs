@@ -1,6 +1,9 @@
 // Stand-in for Warcraft III's Game.dll: the user interface's routines (CFrame, CTextFrame, CGameUI,
-// frame definitions and layout files), the virtual function tables of the frame kinds, and the
-// events frames raise to the observers they registered with (through CObserver::DispatchEvent).
+// frame definitions and layout files, the frame under the cursor), the virtual function tables of
+// the frame kinds, and the events frames raise to the observers they registered with (through
+// CObserver::DispatchEvent).
+using System.Drawing;
+using System.Globalization;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
@@ -104,10 +107,10 @@ public static unsafe partial class Routines
         Entry(CFrame.Addresses.CFrame__SetPoint, "CFrame::SetPoint", new CFrame.Raw.CFrame__SetPointPrototype((frame, point, relative, relativePoint, x, y) =>
         {
             var to = (nint)relative;
-            Set(frame, "SetPoint", s => s.Points[point] = (to, relativePoint, x, y));
+            Set(frame, "SetPoint", s => s.Points[point] = (to, relativePoint, x, y), $"point {point} to point {relativePoint} of {DescribeObserver(to)} + ({x}, {y})");
         }));
-        Entry(CFrame.Addresses.CFrame__SetAbsPoint, "CFrame::SetAbsPoint", new CFrame.Raw.CFrame__SetAbsPointPrototype((frame, point, x, y) => Set(frame, "SetAbsPoint", s => s.Points[point] = (0, point, x, y))));
-        Entry(CFrame.Addresses.CFrame__ClearAllPoints, "CFrame::ClearAllPoints", new CFrame.Raw.CFrame__ClearAllPointsPrototype(frame => Set(frame, "ClearAllPoints", s => s.Points.Clear())));
+        Entry(CFrame.Addresses.CFrame__SetAbsPoint, "CFrame::SetAbsPoint", new CFrame.Raw.CFrame__SetAbsPointPrototype((frame, point, x, y) => Set(frame, "SetAbsPoint", s => s.Points[point] = (0, point, x, y), $"point {point} at ({x}, {y})")));
+        Entry(CFrame.Addresses.CFrame__ClearAllPoints, "CFrame::ClearAllPoints", new CFrame.Raw.CFrame__ClearAllPointsPrototype(frame => Set(frame, "ClearAllPoints", s => s.Points.Clear(), $"no points")));
         Entry(CFrame.Addresses.CFrame__SetWidth, "CFrame::SetWidth", new CFrame.Raw.CFrame__SetWidthPrototype((frame, width) => Set(frame, "SetWidth", s => s.Width = width)));
         Entry(CFrame.Addresses.CFrame__SetHeight, "CFrame::SetHeight", new CFrame.Raw.CFrame__SetHeightPrototype((frame, height) => Set(frame, "SetHeight", s => s.Height = height)));
         Entry(CFrame.Addresses.CFrame__GetWidth, "CFrame::GetWidth", new CFrame.Raw.CFrame__GetWidthPrototype(frame => Get(frame, "GetWidth", s => s.Width)));
@@ -116,8 +119,8 @@ public static unsafe partial class Routines
         Entry(CFrame.Addresses.CFrame__GetScale, "CFrame::GetScale", new CFrame.Raw.CFrame__GetScalePrototype(frame => Get(frame, "GetScale", s => s.Scale)));
         Entry(CFrame.Addresses.CFrame__SetAlpha, "CFrame::SetAlpha", new CFrame.Raw.CFrame__SetAlphaPrototype((frame, alpha) => Set(frame, "SetAlpha", s => s.Alpha = alpha)));
         Entry(CFrame.Addresses.CFrame__GetAlpha, "CFrame::GetAlpha", new CFrame.Raw.CFrame__GetAlphaPrototype(frame => Get(frame, "GetAlpha", s => s.Alpha)));
-        Entry(CFrame.Addresses.CFrame__SetVertexColor, "CFrame::SetVertexColor", new CFrame.Raw.CFrame__SetVertexColorPrototype((frame, color) => Set(frame, "SetVertexColor", s => s.VertexColor = color)));
-        Entry(CFrame.Addresses.CFrame__SetLevel, "CFrame::SetLevel", new CFrame.Raw.CFrame__SetLevelPrototype((frame, level) => Set(frame, "SetLevel", s => s.Level = level)));
+        Entry(CFrame.Addresses.CFrame__SetVertexColor, "CFrame::SetVertexColor", new CFrame.Raw.CFrame__SetVertexColorPrototype((frame, color) => Set(frame, "SetVertexColor", s => s.VertexColor = color, $"vertex colour 0x{color:X8}")));
+        Entry(CFrame.Addresses.CFrame__SetLevel, "CFrame::SetLevel", new CFrame.Raw.CFrame__SetLevelPrototype((frame, level) => Set(frame, "SetLevel", s => s.Level = level, $"level {level}")));
         Entry(CFrame.Addresses.CFrame__SetParent, "CFrame::SetParent", new CFrame.Raw.CFrame__SetParentPrototype((frame, parent) =>
         {
             var newParent = parent == null ? null : FrameAt(parent, "SetParent");
@@ -131,39 +134,39 @@ public static unsafe partial class Routines
         Entry(CFrame.Addresses.CFrame__IsVisible, "CFrame::IsVisible", new CFrame.Raw.CFrame__IsVisiblePrototype(frame => Get(frame, "IsVisible", s => s.Visible)));
         Entry(CFrame.Addresses.CFrame__IsEnabled, "CFrame::IsEnabled", new CFrame.Raw.CFrame__IsEnabledPrototype(frame => Get(frame, "IsEnabled", s => s.Enabled)));
         Entry(CFrame.Addresses.CFrame__Click, "CFrame::Click", new CFrame.Raw.CFrame__ClickPrototype(Click));
-        Entry(CFrame.Addresses.CFrame__SetFocus, "CFrame::SetFocus", new CFrame.Raw.CFrame__SetFocusPrototype((frame, focus) => Set(frame, "SetFocus", s => s.Focus = focus)));
-        Entry(CFrame.Addresses.CFrame__CageMouse, "CFrame::CageMouse", new CFrame.Raw.CFrame__CageMousePrototype((frame, enable) => Set(frame, "CageMouse", s => s.CageMouse = enable)));
+        Entry(CFrame.Addresses.CFrame__SetFocus, "CFrame::SetFocus", new CFrame.Raw.CFrame__SetFocusPrototype((frame, focus) => Set(frame, "SetFocus", s => s.Focus = focus, $"focus {focus}")));
+        Entry(CFrame.Addresses.CFrame__CageMouse, "CFrame::CageMouse", new CFrame.Raw.CFrame__CageMousePrototype((frame, enable) => Set(frame, "CageMouse", s => s.CageMouse = enable, $"cage mouse {enable}")));
         Entry(CFrame.Addresses.CFrame__SetTooltip, "CFrame::SetTooltip", new CFrame.Raw.CFrame__SetTooltipPrototype((frame, tooltip) =>
         {
             var to = (nint)tooltip;
-            Set(frame, "SetTooltip", s => s.Tooltip = to);
+            Set(frame, "SetTooltip", s => s.Tooltip = to, $"tooltip {DescribeObserver(to)}");
         }));
         Entry(CFrame.Addresses.CFrame__SetValue, "CFrame::SetValue", new CFrame.Raw.CFrame__SetValuePrototype((frame, value) => Set(frame, "SetValue", s => s.Value = value)));
         Entry(CFrame.Addresses.CFrame__GetValue, "CFrame::GetValue", new CFrame.Raw.CFrame__GetValuePrototype(frame => Get(frame, "GetValue", s => s.Value)));
-        Entry(CFrame.Addresses.CFrame__SetMinMaxValue, "CFrame::SetMinMaxValue", new CFrame.Raw.CFrame__SetMinMaxValuePrototype((frame, min, max) => Set(frame, "SetMinMaxValue", s => (s.MinValue, s.MaxValue) = (min, max))));
-        Entry(CFrame.Addresses.CFrame__SetStepSize, "CFrame::SetStepSize", new CFrame.Raw.CFrame__SetStepSizePrototype((frame, step) => Set(frame, "SetStepSize", s => s.StepSize = step)));
+        Entry(CFrame.Addresses.CFrame__SetMinMaxValue, "CFrame::SetMinMaxValue", new CFrame.Raw.CFrame__SetMinMaxValuePrototype((frame, min, max) => Set(frame, "SetMinMaxValue", s => (s.MinValue, s.MaxValue) = (min, max), $"values from {min} to {max}")));
+        Entry(CFrame.Addresses.CFrame__SetStepSize, "CFrame::SetStepSize", new CFrame.Raw.CFrame__SetStepSizePrototype((frame, step) => Set(frame, "SetStepSize", s => s.StepSize = step, $"step {step}")));
         Entry(CFrame.Addresses.CFrame__SetTexture, "CFrame::SetTexture", new CFrame.Raw.CFrame__SetTexturePrototype((frame, path, flag, blend) =>
         {
             var file = Marshal.PtrToStringUTF8(path);
-            Set(frame, "SetTexture", s => s.Texture = (file, flag, blend));
+            Set(frame, "SetTexture", s => s.Texture = (file, flag, blend), $"texture {file} (flag {flag}, blend {blend})");
         }));
         Entry(CFrame.Addresses.CFrame__SetModel, "CFrame::SetModel", new CFrame.Raw.CFrame__SetModelPrototype((frame, path, modelType, flags) =>
         {
             var file = Marshal.PtrToStringUTF8(path);
-            Set(frame, "SetModel", s => s.Model = (file, modelType, flags));
+            Set(frame, "SetModel", s => s.Model = (file, modelType, flags), $"model {file} (type {modelType}, flags {flags})");
         }));
         Entry(CFrame.Addresses.CFrame__SetSpriteAnimate, "CFrame::SetSpriteAnimate", new CFrame.Raw.CFrame__SetSpriteAnimatePrototype((frame, primaryProp, flags) => Set(frame, "SetSpriteAnimate", s => s.SpriteAnimation = (primaryProp, flags))));
         Entry(CFrame.Addresses.CFrame__SetFont, "CFrame::SetFont", new CFrame.Raw.CFrame__SetFontPrototype((frame, fileName, height, flags) =>
         {
             var file = Marshal.PtrToStringUTF8(fileName);
-            Set(frame, "SetFont", s => s.Font = (file, height, flags));
+            Set(frame, "SetFont", s => s.Font = (file, height, flags), $"font {file} {height} (flags {flags})");
         }));
         Entry(CFrame.Addresses.CFrame__SetText, "CFrame::SetText", new CFrame.Raw.CFrame__SetTextPrototype((frame, text) =>
         {
             if (FrameAt(frame, "SetText") is { } target) SetText(target, Marshal.PtrToStringUTF8(text));
         }));
         Entry(CFrame.Addresses.CFrame__GetText, "CFrame::GetText", new CFrame.Raw.CFrame__GetTextPrototype(frame => Get(frame, "GetText", s => s.Text)));
-        Entry(CFrame.Addresses.CFrame__SetTextColor, "CFrame::SetTextColor", new CFrame.Raw.CFrame__SetTextColorPrototype((frame, color) => Set(frame, "SetTextColor", s => s.TextColor = color)));
+        Entry(CFrame.Addresses.CFrame__SetTextColor, "CFrame::SetTextColor", new CFrame.Raw.CFrame__SetTextColorPrototype((frame, color) => Set(frame, "SetTextColor", s => s.TextColor = color, $"text colour 0x{color:X8}")));
         Entry(CFrame.Addresses.CFrame__SetTextSizeLimit, "CFrame::SetTextSizeLimit", new CFrame.Raw.CFrame__SetTextSizeLimitPrototype((frame, size) => Set(frame, "SetTextSizeLimit", s => s.TextSizeLimit = size)));
         Entry(CFrame.Addresses.CFrame__GetTextSizeLimit, "CFrame::GetTextSizeLimit", new CFrame.Raw.CFrame__GetTextSizeLimitPrototype(frame => Get(frame, "GetTextSizeLimit", s => s.TextSizeLimit)));
 
@@ -175,12 +178,20 @@ public static unsafe partial class Routines
         }));
         Entry(CTextFrame.Addresses.CTextFrame__SetHorizontalJustification, "CTextFrame::SetHorizontalJustification", new CTextFrame.Raw.CTextFrameSetHorizontalJustificationPrototype((frame, horz) =>
         {
-            if (TextFrameAt(frame, "SetHorizontalJustification") is { } target) target.State.HorizontalJustification = horz;
+            if (TextFrameAt(frame, "SetHorizontalJustification") is { } target)
+            {
+                target.State.HorizontalJustification = horz;
+                Say(target, "CTextFrame::SetHorizontalJustification", $"horizontal alignment {horz}");
+            }
             return 0;
         }));
         Entry(CTextFrame.Addresses.CTextFrame__SetVerticalJustification, "CTextFrame::SetVerticalJustification", new CTextFrame.Raw.CTextFrameSetVerticalJustificationPrototype((frame, vert) =>
         {
-            if (TextFrameAt(frame, "SetVerticalJustification") is { } target) target.State.VerticalJustification = vert;
+            if (TextFrameAt(frame, "SetVerticalJustification") is { } target)
+            {
+                target.State.VerticalJustification = vert;
+                Say(target, "CTextFrame::SetVerticalJustification", $"vertical alignment {vert}");
+            }
             return 0;
         }));
         // The stand-in draws nothing, so there is nothing to bring up to date.
@@ -191,7 +202,11 @@ public static unsafe partial class Routines
         }));
         Entry(CTextFrame.Addresses.CTextFrame__SetTextColor, "CTextFrame::SetTextColor", new CTextFrame.Raw.CTextFrameSetTextColorPrototype((frame, color) =>
         {
-            if (TextFrameAt(frame, "SetTextColor") is { } target) target.State.TextColor = *color;
+            if (TextFrameAt(frame, "SetTextColor") is { } target)
+            {
+                target.State.TextColor = *color;
+                Say(target, "CTextFrame::SetTextColor", $"text colour 0x{*color:X8}");
+            }
             return 0;
         }));
     }
@@ -208,6 +223,8 @@ public static unsafe partial class Routines
             frameTables[data.Type] = GameImage.At((uint)(key - (int)GameImage.Base));
 
         var gameUI = NewFrame(FrameType.CGameUI, null, null, 0, true);
+        // The game UI is the active layer: the frames under the cursor are found in it.
+        *(nint*)CLayer.Addresses.ActiveLayer = gameUI.Object;
         foreach (var (type, kind, count, name) in originFrames)
             for (var index = 0; index < count; index++)
                 originFrameByType[(type, index)] = NewFrame(kind, count == 1 ? name : $"{name}_{index}", gameUI, 0, true);
@@ -350,6 +367,71 @@ public static unsafe partial class Routines
         RaiseFrameEvent(target, EventId.EVENT_FRAME_CLICK);
     }
 
+    /// <summary>
+    /// CLayer::FindLayerUnderCursor: the shown frame below the layer that lies under the cursor, the
+    /// screen's 0.8 x 0.6 spanning the game window's client area; of several, the one of the highest
+    /// level made last. 0 when there is none.
+    /// </summary>
+    private static nint FindFrameUnderCursor(nint layer, nint a2)
+    {
+        Point cursor = default;
+        Rectangle client = default;
+        Desktop.GetCursorPos(ref cursor);
+        Desktop.ScreenToClient(0, ref cursor);
+        // The client rectangle's left and top are 0, so its right and bottom land in Width and Height.
+        Desktop.GetClientRect(0, ref client);
+        float x = 0.8f * cursor.X / client.Width, y = 0.6f * (client.Height - cursor.Y) / client.Height;
+        return frames.Where(f => f.Object != layer && IsShownIn(f, layer) && Bounds(f) is { } b && b.Left <= x && x <= b.Right && b.Bottom <= y && y <= b.Top)
+            .OrderBy(f => f.State.Level).LastOrDefault()?.Object ?? 0;
+    }
+
+    /// <summary>
+    /// Whether the frame and those above it, up to the layer, are visible.
+    /// </summary>
+    private static bool IsShownIn(StandInFrame frame, nint layer)
+    {
+        for (var f = frame; f is not null; f = f.State.Parent)
+            if (!f.State.Visible) return false;
+            else if (f.Object == layer) return true;
+        return false;
+    }
+
+    /// <summary>
+    /// Where the frame lies on the screen: the game UI covers it; another frame lies where its points
+    /// put it (on the screen or on a frame), its width and height giving the sides no point fixes.
+    /// Null for a frame without points or anchored to a frame that lies nowhere.
+    /// </summary>
+    private static (float Left, float Bottom, float Right, float Top)? Bounds(StandInFrame frame)
+    {
+        if (frame.Kind == FrameType.CGameUI) return (0, 0, 0.8f, 0.6f);
+        if (frame.State.Points.Count == 0) return null;
+        // Points 0 to 8 run left to right (column), then top to bottom (row).
+        float?[] columns = new float?[3], rows = new float?[3];
+        foreach (var (point, (relative, relativePoint, dx, dy)) in frame.State.Points)
+        {
+            float x = 0, y = 0;
+            if (relative != 0)
+            {
+                if (!framesByObject.TryGetValue(relative, out var to) || Bounds(to) is not { } r) return null;
+                (x, y) = (r.Left + (r.Right - r.Left) * (relativePoint % 3) / 2, r.Top + (r.Bottom - r.Top) * (relativePoint / 3) / 2);
+            }
+            columns[point % 3] = x + dx;
+            rows[point / 3] = y + dy;
+        }
+        var (left, right) = Side(columns, frame.State.Width);
+        var (top, bottom) = Side(rows, -frame.State.Height);
+        return (left, bottom, right, top);
+    }
+
+    /// <summary>
+    /// The two ends of a side from where points put its first end, middle or last end, and its
+    /// length from the first end to the last.
+    /// </summary>
+    private static (float First, float Last) Side(float?[] at, float length) =>
+        at[0] is { } first ? (first, at[2] ?? first + length)
+        : at[2] is { } last ? (last - length, last)
+        : (at[1]!.Value - length / 2, at[1]!.Value + length / 2);
+
     private static StandInFrame NewFrame(FrameType kind, string? name, StandInFrame? parent, int context, bool ofGameUI = false, bool visible = true)
     {
         WriteFrameTable(kind);
@@ -473,10 +555,18 @@ public static unsafe partial class Routines
         return found;
     }
 
-    private static void Set(void* frame, string routine, Action<FrameState> set)
+    /// <summary>
+    /// Sets a value on the frame; shown says it as it is served.
+    /// </summary>
+    private static void Set(void* frame, string routine, Action<FrameState> set, FormattableString? shown = null)
     {
-        if (FrameAt(frame, routine) is { } target) set(target.State);
+        if (FrameAt(frame, routine) is not { } target) return;
+        set(target.State);
+        if (shown is not null) Say(target, $"CFrame::{routine}", shown);
     }
+
+    private static void Say(StandInFrame frame, string routine, FormattableString shown) =>
+        Game.Say($"{routine}: {frame} {shown.ToString(CultureInfo.InvariantCulture)}");
 
     private static T Get<T>(void* frame, string routine, Func<FrameState, T> get) =>
         FrameAt(frame, routine) is { } target ? get(target.State) : default!;

@@ -183,7 +183,7 @@ public static unsafe partial class Routines
 
         Entry(CHeroBar.Addresses.CHeroBar__OnLayerUpdate, "CHeroBar::OnLayerUpdate", new CHeroBar.Raw.CHeroBarOnLayerUpdatePrototype((_, _) => { }));
         Entry(CPortraitButton.Addresses.CPortraitButton__OnLayerUpdate, "CPortraitButton::OnLayerUpdate", new CPortraitButton.Raw.CPortraitButtonOnLayerUpdatePrototype((_, _, _, _) => { }));
-        Entry(CLayer.Addresses.CLayer__FindLayerUnderCursor, "CLayer::FindLayerUnderCursor", new CLayer.Raw.CLayer__FindLayerUnderCursorPrototype((_, _) => 0));
+        Entry(CLayer.Addresses.CLayer__FindLayerUnderCursor, "CLayer::FindLayerUnderCursor", new CLayer.Raw.CLayer__FindLayerUnderCursorPrototype(FindFrameUnderCursor));
         Entry(Key.Addresses.Lookup, "Key::Lookup", new Key.Raw.LookupPrototype(LookupKey));
         Entry(HashTable.Addresses.Get, "HashTable::Get", new HashTable.Raw.GetPrototype((_, _, _) => null));
 

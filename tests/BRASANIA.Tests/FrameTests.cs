@@ -1,3 +1,5 @@
+using System.Text.RegularExpressions;
+
 namespace BRASANIA.Tests;
 
 /// <summary>
@@ -11,7 +13,12 @@ public class FrameTests
     /// "ButtonText") and runs body, ui being the game UI, with the given input, and plays 3 seconds;
     /// returns what body prints.
     /// </summary>
-    private static List<string> Run(string body, string input = "") =>
+    private static List<string> Run(string body, string input = "") => Load(body, input).Printed();
+
+    /// <summary>
+    /// As Run, but returns all that the game said.
+    /// </summary>
+    private static List<string> Load(string body, string input = "") =>
         StandInGame.Load(new()
         {
             ["war3map.lua"] = "function main()\n" + StandInGame.MarkedPrint
@@ -19,7 +26,7 @@ public class FrameTests
             [@"UI\Frames.toc"] = "UI\\Frames.fdf\n\n",
             [@"UI\Frames.fdf"] = "Frame \"GLUETEXTBUTTON\" \"Button\" {\n Frame \"TEXT\" \"ButtonText\" {\n }\n}\n",
             ["input.txt"] = input,
-        }, 3).Printed();
+        }, 3);
 
     [Fact]
     public void FramesMadeByNameAndByTypeKeepWhatIsSetAndAreFoundByName()
@@ -115,5 +122,42 @@ public class FrameTests
     public void ATableOfContentsThatIsNotThereLoadsNothing()
     {
         Assert.Equal(["false"], Run("print(BlzLoadTOCFile(\"UI\\\\Missing.toc\"))"));
+    }
+    [Theory]
+    [InlineData("BlzDestroyFrame(nil)")]
+    [InlineData("local f = BlzCreateFrameByType('TEXT', 'Gone', ui, '', 0)\nBlzDestroyFrame(f)\nBlzFrameSetVisible(f, true)")]
+    [InlineData("local f = DzCreateFrame('Button', DzGetGameUI(), 0)\nDzDestroyFrame(f)\nDzFrameSetEnable(f, false)")]
+    public void ANilOrDestroyedFrameIsRefusedAndTheGameGoesOn(string body)
+    {
+        Assert.Equal(["on"], Run(body + "\nprint('on')"));
+    }
+
+    [Fact]
+    public void TheFrameUnderTheCursorIsFoundFromThePointsAndSizes()
+    {
+        var prints = Run("""
+            local button = BlzCreateFrame("Button", ui, 0, 0)
+            BlzFrameSetAbsPoint(button, ConvertFramePointType(4), 0.4, 0.3)
+            BlzFrameSetSize(button, 0.2, 0.1)
+            local label = BlzGetFrameByName("ButtonText", 0)
+            BlzFrameSetPoint(label, ConvertFramePointType(0), button, ConvertFramePointType(0), 0.01, -0.01)
+            BlzFrameSetSize(label, 0.05, 0.02)
+            TimerStart(CreateTimer(), 1, true, function()
+                local f = CeGetMouseHoveredFrame()
+                print((f == button and "button" or f == label and "label" or tostring(f)) .. " " .. tostring(DzIsMouseOverUI()))
+            end)
+            """, "0.5 mouse 450 320\n1.5 mouse 330 270\n2.5 mouse 10 10");
+        Assert.Equal(["button true", "label true", "nil false"], prints);
+    }
+
+    [Theory]
+    [InlineData("BlzFrameSetMinMaxValue(box, 0.5, 10)", "CFrame::SetMinMaxValue", "values from 0.5 to 10")]
+    [InlineData("BlzFrameSetPoint(box, ConvertFramePointType(2), ui, ConvertFramePointType(8), 0.25, -0.5)", "CFrame::SetPoint", "point 2 to point 8 of CGameUI (no name) + (0.25, -0.5)")]
+    [InlineData("BlzFrameSetTexture(box, 'a.blp', 1, true)", "CFrame::SetTexture", "texture a.blp (flag 1, blend True)")]
+    [InlineData("BlzFrameSetTextAlignment(box, ConvertTextAlignType(1), ConvertTextAlignType(2))", "CTextFrame::SetHorizontalJustification", "horizontal alignment 2")]
+    public void TheGameShowsTheFrameValuesThatAMapSets(string body, string routine, string shown)
+    {
+        var lines = Load("local box = BlzCreateFrameByType('TEXT', 'Box', ui, '', 0)\n" + body);
+        Assert.Contains($"{routine}: CTextFrame Box {shown}", lines.Select(l => Regex.Replace(l, " 0x[0-9A-F]+", "")));
     }
 }
