@@ -13,7 +13,8 @@ namespace Reloaded.Hooks
 
         public IHook<T> CreateHook<T>(T function, long address) where T : Delegate => new Hook<T>(function, (nint)address);
 
-        // x86 assembly cannot run in this process: the hook keeps and checks its arguments only.
+        // x86 assembly cannot run in this process: the hook keeps and checks its arguments, and leads
+        // the entry at its address to the routine that the text's call names.
         public IAsmHook CreateAsmHook(string[] asm, long address, AsmHookBehaviour behaviour) => new AsmHook(asm, (nint)address, behaviour);
 
         /// <summary>Offset of the 8-byte target literal inside the entry stub at <paramref name="address"/>; throws when no stub stands there.</summary>
@@ -76,11 +77,13 @@ namespace Reloaded.Hooks
         public string[] Asm { get; } = asm;
         public AsmHookBehaviour Behaviour { get; } = behaviour;
 
-        public IAsmHook Activate()
+        public unsafe IAsmHook Activate()
         {
-            ReloadedHooks.LiteralOffset(address);
+            var literal = (nint*)(address + ReloadedHooks.LiteralOffset(address));
             if (Asm.Length == 0 || Asm[0] != "use32")
                 throw new ArgumentException("An assembly hook must start with 'use32'.", nameof(asm));
+            if (Asm.FirstOrDefault(line => line.StartsWith("call 0x")) is { } call)
+                *literal = nint.Parse(call[7..], System.Globalization.NumberStyles.HexNumber);
             return this;
         }
     }

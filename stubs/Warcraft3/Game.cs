@@ -89,6 +89,7 @@ public static unsafe partial class Game
         Natives.Reset();
         Routines.ResetFrames();
         Say($"loading map {MapFolder}");
+        Routines.SetupGameUI();
 
         BoundNatives.Clear();
         War3.BindGameNatives();
@@ -129,13 +130,14 @@ public static unsafe partial class Game
     public static List<(float Time, string[] Action)> Input { get; } = new();
 
     /// <summary>
-    /// Plays game time, up to the given number of seconds: delivers broadcast network commands on
-    /// each turn, and expires started timers and replays the local player's input in time order.
+    /// Plays game time, up to the given number of seconds: delivers broadcast network commands and
+    /// updates the game UI on each turn, and expires started timers and replays the local player's input in time order.
     /// </summary>
     public static void Play(float seconds)
     {
         var end = World.Time + seconds;
         Routines.DeliverNetCommands();
+        Routines.UpdateUI();
         while (true)
         {
             var timer = World.Agents.OfType<Timer>().Where(t => t.Running).OrderBy(t => t.Due).ThenBy(t => t.Handle).FirstOrDefault();
@@ -155,6 +157,7 @@ public static unsafe partial class Game
             }
             else break;
             Routines.DeliverNetCommands();
+            Routines.UpdateUI();
         }
         World.Time = end;
         Say($"played to {World.Time:0.00}s of game time");

@@ -74,6 +74,8 @@ public static unsafe partial class Routines
         if (AgentOf((nint)widget) is not Widget target) return;
         target.Model = Marshal.PtrToStringUTF8(path);
         Game.Say($"{target}: model {target.Model}");
+        if (target.Model is { } model && model.EndsWith(".mdx", StringComparison.OrdinalIgnoreCase) && Game.FindGameFile(model) is not null)
+            LoadModel(model);
     }
 
     /// <summary>

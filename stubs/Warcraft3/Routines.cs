@@ -28,7 +28,7 @@ public static unsafe partial class Routines
         public const uint LoadGEOS = 0x900A90; // MDXPatcher constructor
         public const uint LoadMDXLayer = 0x8FC830; // MDXPatcher constructor
         public const uint LoadMTLS = 0x8FCA10; // MDXPatcher constructor
-        public const uint V1000Material = 0x8FC944; // MDXPatcher constructor (assembly hook inside LoadMDXLayer)
+        public const uint V1000Material = 0x8FC944; // MDXPatcher constructor (v1000MaterialHook, an assembly hook)
         public const uint SetupGameUI = 6190064; // Frame constructor
         public const uint SetupMultiboardFrame = 6242192; // Frame constructor
         public const uint ShowTimerDialogFrame = 6201872; // Frame constructor
@@ -158,11 +158,7 @@ public static unsafe partial class Routines
         Entry(Storm.Addresses.SMemFree, "SMemFree", new Storm.Raw.SMemFreePrototype((handle, _, _) => Free(handle) ? 1 : 0));
         Entry(PluginOffsets.LoadTextureFile, "LoadTextureFile", new LoadTextureFilePrototype(LoadTextureFileImplementation));
         Entry(War3.Addresses.LoadTexture, "LoadTexture", new War3.Raw.LoadTexturePrototype((path, _) => LoadTextureFile(path, 0, 0, 0, 0)));
-        Entry(PluginOffsets.LoadMDXGeoset, "LoadMDXGeoset", new Native4((_, _, _, _) => 0));
-        Entry(PluginOffsets.LoadGEOS, "LoadGEOS", new Native4((_, _, _, _) => 0));
-        Entry(PluginOffsets.LoadMDXLayer, "LoadMDXLayer", new Native4((_, _, _, _) => 0));
-        Entry(PluginOffsets.LoadMTLS, "LoadMTLS", new Native4((_, _, _, _) => 0));
-        Entry(PluginOffsets.V1000Material, "LoadMDXLayer+0x114", new Native0(() => 0));
+        WriteModelEntries();
 
         // The game and its user interface.
         Entry(CGameWar3.Addresses.CGameWar3__UpdateVariable, "CGameWar3::UpdateVariable", new CGameWar3.Raw.CGameWar3__UpdateVariablePrototype(UpdateVariable));
@@ -176,13 +172,7 @@ public static unsafe partial class Routines
         Entry(CSimpleMessageFrame.Addresses.CSimpleMessageFrame__AppendLine, "CSimpleMessageFrame::AppendLine",
             new CSimpleMessageFrame.Raw.CSimpleMessageFrame__AppendLinePrototype((_, text) => Game.Say($"unit message: {Marshal.PtrToStringUTF8(text)}", Game.IsVerbose)));
         WriteFrameEntries();
-        Entry(PluginOffsets.SetupGameUI, "SetupGameUI", new Native1(gameUI => gameUI));
-        Entry(PluginOffsets.SetupMultiboardFrame, "SetupMultiboardFrame", new Native2((_, _) => 0));
-        Entry(PluginOffsets.ShowTimerDialogFrame, "ShowTimerDialogFrame", new Native2((_, _) => 0));
-        Entry(PluginOffsets.HideTimerDialogFrame, "HideTimerDialogFrame", new Native2((_, _) => 0));
-
-        Entry(CHeroBar.Addresses.CHeroBar__OnLayerUpdate, "CHeroBar::OnLayerUpdate", new CHeroBar.Raw.CHeroBarOnLayerUpdatePrototype((_, _) => { }));
-        Entry(CPortraitButton.Addresses.CPortraitButton__OnLayerUpdate, "CPortraitButton::OnLayerUpdate", new CPortraitButton.Raw.CPortraitButtonOnLayerUpdatePrototype((_, _, _, _) => { }));
+        WriteGameUIEntries();
         Entry(CLayer.Addresses.CLayer__FindLayerUnderCursor, "CLayer::FindLayerUnderCursor", new CLayer.Raw.CLayer__FindLayerUnderCursorPrototype((_, _) => 0));
         Entry(Key.Addresses.Lookup, "Key::Lookup", new Key.Raw.LookupPrototype(LookupKey));
         Entry(HashTable.Addresses.Get, "HashTable::Get", new HashTable.Raw.GetPrototype((_, _, _) => null));

@@ -106,6 +106,14 @@ public sealed class Image(string path, int texture) : Agent
 }
 
 /// <summary>
+/// A multiboard or a timer dialog (Type says which).
+/// </summary>
+public sealed class Board(string type) : Agent
+{
+    public override string Type { get; } = type;
+}
+
+/// <summary>
 /// The agents of the loaded map, by handle. Handles start at 0x100000, as the game's do.
 /// </summary>
 public sealed class World

@@ -1,3 +1,5 @@
+using Warcraft3;
+
 namespace BRASANIA.Tests;
 
 /// <summary>
@@ -109,6 +111,30 @@ public class FrameTests
     {
         var prints = Run($"print(BlzGetFrameByName(\"{name}\", 0) == BlzGetOriginFrame(ConvertOriginFrameType({originFrame}), {index}))");
         Assert.Equal(["true"], prints);
+    }
+
+    [Fact]
+    public void TheConsoleBackdropIsMadeUnderTheWorldFrameOnceTheGameUIIsSetUp()
+    {
+        Assert.Equal(["true"], Run("print(BlzFrameGetParent(BlzGetFrameByName(\"ConsoleUIBackdrop\", 0)) == BlzGetOriginFrame(ConvertOriginFrameType(17), 0))"));
+    }
+
+    /// <summary>
+    /// After the game UI's updates, the frame's point is where the map put it (on the screen), where
+    /// the game lays it out (on the game UI), or, for a multiboard, under a shown timer dialog.
+    /// </summary>
+    [Theory]
+    [InlineData("BlzEnableUIAutoPosition(false)\nBlzFrameSetAbsPoint(BlzGetOriginFrame(ConvertOriginFrameType(2), 0), ConvertFramePointType(0), 0.3, 0.4)", "HeroBar", 0, "screen")]
+    [InlineData("DzOriginalUIAutoResetPoint(false)\nDzFrameSetAbsolutePoint(DzFrameGetPortrait(), 7, 0.3, 0.4)", "Portrait", 7, "screen")]
+    [InlineData("BlzFrameSetAbsPoint(BlzGetOriginFrame(ConvertOriginFrameType(2), 0), ConvertFramePointType(0), 0.3, 0.4)", "HeroBar", 0, "CGameUI")]
+    [InlineData("TimerDialogDisplay(td, true)\nMultiboardDisplay(mb, true)", "Multiboard", 2, "CTimerDialog")]
+    [InlineData("MultiboardDisplay(mb, true)\nTimerDialogDisplay(td, true)", "Multiboard", 2, "CTimerDialog")]
+    [InlineData("MultiboardDisplay(mb, true)\nTimerDialogDisplay(td, true)\nTimerDialogDisplay(td, false)", "Multiboard", 2, "CGameUI")]
+    public void TheGameUIPlacesItsFramesUnlessTheMapTakesThemOver(string body, string frame, int point, string relativeTo)
+    {
+        Run("local mb, td = CreateMultiboard(), CreateTimerDialog(CreateTimer())\n" + body);
+        var relative = Routines.Frames.Single(f => f.Name == frame).State.Points[point].Relative;
+        Assert.Equal(relativeTo, Routines.Frames.FirstOrDefault(f => f.Object == relative)?.Kind.ToString() ?? "screen");
     }
 
     [Fact]

@@ -43,7 +43,9 @@ internal static class StandInGame
         {
             var path = Path.Combine(folder, name.Replace('\\', '/'));
             Directory.CreateDirectory(Path.GetDirectoryName(path)!);
-            File.WriteAllText(path, text);
+            // A model (.mdx) is binary: its text holds one byte a character.
+            if (path.EndsWith(".mdx")) File.WriteAllBytes(path, System.Text.Encoding.Latin1.GetBytes(text));
+            else File.WriteAllText(path, text);
         }
         var from = Game.Lines.Count;
         Game.LoadMap(folder);

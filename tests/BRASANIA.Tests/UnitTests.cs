@@ -37,6 +37,28 @@ public class UnitTests
         Assert.Equal(@"textures\skin.tga", footman.Textures[2]);
     }
 
+    /// <summary>
+    /// A version 1000 model's material holds 0x50 bytes more than a version 800 one: the patcher's
+    /// material hook skips them.
+    /// </summary>
+    [Theory]
+    [InlineData(1000, 0x50)]
+    [InlineData(800, 0)]
+    public void AModelOfTheMapLoadsThroughThePatchersHooks(int version, int extra)
+    {
+        var mdx = new MemoryStream();
+        var w = new BinaryWriter(mdx);
+        w.Write("MDLXVERS".ToCharArray()); w.Write(4); w.Write(version);
+        w.Write("MTLS".ToCharArray()); w.Write(48 + extra); w.Write(48 + extra); w.Write(0L); w.Write(new byte[extra]);
+        w.Write("LAYS".ToCharArray()); w.Write(1); w.Write(28); w.Write(new byte[24]);
+        w.Write("GEOS".ToCharArray()); w.Write(12); w.Write(12); w.Write("VRTX".ToCharArray()); w.Write(0);
+        var from = Game.Lines.Count;
+        Run("""CeSetUnitModel(u, "units\\Model.mdx")""", new() { [@"units\Model.mdx"] = System.Text.Encoding.Latin1.GetString(mdx.ToArray()) });
+        var lines = Game.Lines.Skip(from).ToList();
+        Assert.Contains($"LoadMTLS: material 0 of version {version}: {extra} bytes skipped at the material hook, 1 layer(s), {48 + extra} of {48 + extra} bytes read", lines);
+        Assert.Contains("LoadMDXGeoset: 12 bytes, 0 vertices", lines);
+    }
+
     [Fact]
     public void UnitFieldsReadBackWhatWasSet()
     {
