@@ -31,6 +31,7 @@ namespace BRASANIA
             if (!error.HasValue)
             {
                 Log.ForContext("SourceContext", "JASS").Error("{file}: Unknown error.", fileName);
+                this.JassErrorHandlerHook.OriginalFunction(fileName, errorCode, a3, line, text);
                 return;
             }
 

@@ -191,7 +191,7 @@ public class ScriptingTests
     }
 
     [Fact]
-    public void JassErrors_AnUnknownCodeEndsAtTheTablesEnd_AndIsLoggedOnly()
+    public void JassErrors_AnUnknownCodeEndsAtTheTablesEnd_ThenReachesTheGame()
     {
         StandInGame.Load(new() { [@"scripts\war3map.j"] = "function main takes nothing returns nothing\nendfunction" });
         var errors = Game.JassErrors.Count;
@@ -199,7 +199,7 @@ public class ScriptingTests
         var log = Logged(() => Game.RaiseError((ScriptError)99, 1, "text"));
 
         Assert.Contains("JASS: scripts\\war3map.j: Unknown error.", log);
-        Assert.Equal(errors, Game.JassErrors.Count);
+        Assert.Equal(errors + 1, Game.JassErrors.Count);
     }
 
     [Theory]
