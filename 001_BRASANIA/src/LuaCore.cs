@@ -60,7 +60,7 @@ namespace BRASANIA
             int envateRef = 0;
             // Ref pops the env argument from the top so the mode argument beneath it can be
             // replaced.
-            if (nargs == 4) envateRef = this.lua.Ref(LuaRegistry.Index);
+            if (nargs == 4) envateRef = lua.Ref(LuaRegistry.Index);
             // Whatever mode is given, it is forced to "t", so only text chunks load.
             if (nargs == 3 || nargs == 4)
             {

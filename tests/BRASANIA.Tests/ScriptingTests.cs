@@ -114,6 +114,7 @@ public class ScriptingTests
                     print('text ' .. load('return 6 * 7')())
                     local f, message = load('\27Lua')
                     print('binary ' .. tostring(f) .. ' ' .. message)
+                    print('env ' .. coroutine.wrap(function() return load('return y', 'chunk', 'b', { y = 7 })() end)())
                     globals.x = 1.5
                     print('globals.x ' .. globals.x)
                 end
@@ -122,7 +123,7 @@ public class ScriptingTests
         });
 
         AssertInOrder(lines, "unit message: removed nilnilnilnilnil", "unit message: text 42",
-            "unit message: binary nil attempt to load a binary chunk (mode is 't')",
+            "unit message: binary nil attempt to load a binary chunk (mode is 't')", "unit message: env 7",
             "UpdateVariable: the script's real x = 1.5", "unit message: globals.x 1.5", "text to Player 1: x 1.500");
     }
 
