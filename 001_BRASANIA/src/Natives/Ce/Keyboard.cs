@@ -147,7 +147,7 @@ internal unsafe class Keyboard
                         return;
                     }
 
-                    var metaKeys = (MetaKeys)(msg.Value >> 16);
+                    var metaKeys = (MetaKeys)((msg.Value >> 16) & 0xFF);
                     var key = (Keys)(msg.Value & 65535);
 
                     this.triggerMetaKeys.Push(metaKeys);
@@ -170,7 +170,7 @@ internal unsafe class Keyboard
                         return;
                     }
 
-                    var metaKeys = (MetaKeys)(msg.Value >> 16);
+                    var metaKeys = (MetaKeys)((msg.Value >> 16) & 0xFF);
                     var key = (Keys)(msg.Value & 65535);
 
                     this.triggerMetaKeys.Push(metaKeys);
