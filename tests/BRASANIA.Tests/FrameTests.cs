@@ -120,6 +120,12 @@ public class FrameTests
     }
 
     [Fact]
+    public void ACommandBarPlaceFindsTheButtonInItsRowOfFour()
+    {
+        Assert.Equal(["true"], Run("print(DzFrameGetCommandBarButton(2, 3) == DzFrameFindByName(\"CommandButton_11\", 0))"));
+    }
+
+    [Fact]
     public void TheConsoleBackdropIsMadeUnderTheWorldFrameOnceTheGameUIIsSetUp()
     {
         Assert.Equal(["true"], Run("print(BlzFrameGetParent(BlzGetFrameByName(\"ConsoleUIBackdrop\", 0)) == BlzGetOriginFrame(ConvertOriginFrameType(17), 0))"));

@@ -729,9 +729,9 @@ internal class DzNatives
 
     private unsafe CFrame* FrameGetCommandBarButton(int row, int column)
     {
-        // The command bar is indexed as one flat list of 11 entries per row. For example row 2,
-        // column 3 gives 2 * 11 + 3 = 25. A column of 11 or more spills into the next row.
-        return natives.FrameNatives.GetOriginFrame(OriginFrame.COMMAND_BUTTON, row * 11 + column);
+        // The command bar is indexed as one flat list of 4 entries per row. For example row 2,
+        // column 3 gives 2 * 4 + 3 = 11. A column of 4 or more spills into the next row.
+        return natives.FrameNatives.GetOriginFrame(OriginFrame.COMMAND_BUTTON, row * 4 + column);
     }
 
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
