@@ -45,10 +45,14 @@ namespace BRASANIA
                 // With no extension, ".blp" is tried before ".tga"; for "Textures\\Foo",
                 // "Textures\\Foo.blp" is tried first.
                 if (ext == null || ext == string.Empty) {
-                    result = LoadTextureHook.OriginalFunction.Invoke(new BRASANIA.Warcraft3.SafeAnsiString(texturePath + ".blp").DangerousGetHandle(), a2, a3, a4, a5);
+                    var blpPath = new BRASANIA.Warcraft3.SafeAnsiString(texturePath + ".blp");
+                    result = LoadTextureHook.OriginalFunction.Invoke(blpPath.DangerousGetHandle(), a2, a3, a4, a5);
+                    System.GC.KeepAlive(blpPath);
                     if (result != 0)
                         return result;
-                    result = LoadTextureHook.OriginalFunction.Invoke(new BRASANIA.Warcraft3.SafeAnsiString(texturePath + ".tga").DangerousGetHandle(), a2, a3, a4, a5);
+                    var tgaPath = new BRASANIA.Warcraft3.SafeAnsiString(texturePath + ".tga");
+                    result = LoadTextureHook.OriginalFunction.Invoke(tgaPath.DangerousGetHandle(), a2, a3, a4, a5);
+                    System.GC.KeepAlive(tgaPath);
                     if (result != 0)
                         return result;
                 }
@@ -62,7 +66,10 @@ namespace BRASANIA
                             // Recursing retries the extension guesses on the shortened path;
                             // "_hd.w3mod:Textures\\Foo" becomes "Textures\\Foo". Each level
                             // removes one prefix, so it stops.
-                            return LoadTexture(new BRASANIA.Warcraft3.SafeAnsiString(texturePath.Substring(cascMod.Length)).DangerousGetHandle(), a2, a3, a4, a5);
+                            var strippedPath = new BRASANIA.Warcraft3.SafeAnsiString(texturePath.Substring(cascMod.Length));
+                            result = LoadTexture(strippedPath.DangerousGetHandle(), a2, a3, a4, a5);
+                            System.GC.KeepAlive(strippedPath);
+                            return result;
                         }
                     }
                 }

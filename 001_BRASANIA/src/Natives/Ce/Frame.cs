@@ -271,8 +271,9 @@ namespace BRASANIA.Natives.Ce
         {
             CGameUI* result = SetupGameUI.OriginalFunction(gameUI);
 
-            nint backdropName = new SafeAnsiString("ConsoleUIBackdrop").DangerousGetHandle();
-            War3.FrameDefCreateFrame(backdropName, GetOriginFrame(OriginFrame.WORLD_FRAME, 0), 0, 0, 0);
+            var backdropName = new SafeAnsiString("ConsoleUIBackdrop");
+            War3.FrameDefCreateFrame(backdropName.DangerousGetHandle(), GetOriginFrame(OriginFrame.WORLD_FRAME, 0), 0, 0, 0);
+            GC.KeepAlive(backdropName);
             return result;
         }
 
