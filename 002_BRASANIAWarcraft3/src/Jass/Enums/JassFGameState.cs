@@ -7,7 +7,7 @@ namespace BRASANIA.Warcraft3.Jass.Enums;
 public enum JassFGameState
 {
     /// <summary>
-    /// Float game state; value 0 is the only one known.
+    /// Float game state; value 2 is the only one known.
     /// </summary>
-    TimeOfDay = 0,
+    TimeOfDay = 2,
 }
