@@ -123,7 +123,7 @@ public enum Events
     EVENT_GAME_TOURNAMENT_FINISH_NOW,
     EVENT_GAME_SAVE,
     /// <summary>
-    /// Skips 260; arrow, mouse and spell events count up from 261.
+    /// Skips 260; arrow and spell events count up from 261, mouse events sit at 305 to 307.
     /// </summary>
     EVENT_PLAYER_ARROW_LEFT_DOWN = 261,
     EVENT_PLAYER_ARROW_LEFT_UP,
@@ -133,10 +133,10 @@ public enum Events
     EVENT_PLAYER_ARROW_DOWN_UP,
     EVENT_PLAYER_ARROW_UP_DOWN,
     EVENT_PLAYER_ARROW_UP_UP,
-    EVENT_PLAYER_MOUSE_DOWN,
+    EVENT_PLAYER_MOUSE_DOWN = 305,
     EVENT_PLAYER_MOUSE_UP,
     EVENT_PLAYER_MOUSE_MOVE,
-    EVENT_PLAYER_UNIT_SELL,
+    EVENT_PLAYER_UNIT_SELL = 269,
     EVENT_PLAYER_UNIT_CHANGE_OWNER,
     EVENT_PLAYER_UNIT_SELL_ITEM,
     EVENT_PLAYER_UNIT_SPELL_CHANNEL,
@@ -146,10 +146,10 @@ public enum Events
     EVENT_PLAYER_UNIT_SPELL_ENDCAST,
     EVENT_PLAYER_UNIT_PAWN_ITEM,
     /// <summary>
-    /// Starts at 289 so unit sell through pawn item follow the same order as their player
+    /// Starts at 286 so unit sell through pawn item follow the same order as their player
     /// counterparts.
     /// </summary>
-    EVENT_UNIT_SELL = 289,
+    EVENT_UNIT_SELL = 286,
     EVENT_UNIT_CHANGE_OWNER,
     EVENT_UNIT_SELL_ITEM,
     EVENT_UNIT_SPELL_CHANNEL,
