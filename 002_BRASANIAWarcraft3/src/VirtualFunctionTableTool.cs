@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace BRASANIA.Warcraft3
 {
-    public static class VirtualFunctionTableTool
+    public static partial class VirtualFunctionTableTool
     {
         /// <summary>
         /// Keyed by virtual function table address, held as a 32-bit int.
