@@ -173,8 +173,7 @@ public static unsafe partial class Game
         try
         {
             int value = 0;
-            var result = Routines.RunFunctionByName(Routines.MapInstance, pName, &value, 0, 3000000, 0);
-            return result;
+            return Routines.RunFunctionByName(Routines.MapInstance, pName, &value, 0, 3000000, 0);
         }
         finally
         {
