@@ -520,9 +520,9 @@ public static unsafe partial class Routines
 
     private static void Broadcast(nint fileName, nint missionKey, nint key, int* valueObject)
     {
-        var command = (Marshal.PtrToStringUTF8(fileName) ?? "", Marshal.PtrToStringUTF8(missionKey) ?? "", Marshal.PtrToStringUTF8(key) ?? "", valueObject[6]);
+        (string FileName, string MissionKey, string Key, int Value) command = (Marshal.PtrToStringUTF8(fileName) ?? "", Marshal.PtrToStringUTF8(missionKey) ?? "", Marshal.PtrToStringUTF8(key) ?? "", valueObject[6]);
         netCommands.Enqueue(command);
-        Game.Say($"net: broadcast sync store integer {command.Item1} / {command.Item2} / {command.Item3} = 0x{command.Item4:X}");
+        Game.Say($"net: broadcast sync store integer {command.FileName} / {command.MissionKey} / {command.Key} = 0x{command.Value:X}");
     }
 
     /// <summary>
