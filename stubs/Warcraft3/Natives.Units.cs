@@ -2,6 +2,7 @@
 // plays, and the game's own damage natives inside its damaged event.
 using System.Runtime.InteropServices;
 using BRASANIA.Warcraft3;
+using BRASANIA.Warcraft3.Jass;
 
 namespace Warcraft3;
 
@@ -9,11 +10,6 @@ public static unsafe partial class Natives
 {
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     private delegate nint Native8(nint a, nint b, nint c, nint d, nint e, nint f, nint g, nint h);
-
-    /// <summary>
-    /// common.j: EVENT_UNIT_DAMAGED = ConvertUnitEvent(52).
-    /// </summary>
-    private const int EVENT_UNIT_DAMAGED = 52;
 
     /// <summary>
     /// The damage of the damaged event being raised, innermost last: the target, the amount (a
@@ -55,7 +51,7 @@ public static unsafe partial class Natives
         damaged.Push((target, (nint)damage, source));
         try
         {
-            Fire(EVENT_UNIT_DAMAGED, target, target.Owner);
+            Fire((int)Events.EVENT_UNIT_DAMAGED, target, target.Owner);
         }
         finally
         {
