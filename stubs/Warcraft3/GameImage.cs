@@ -26,7 +26,7 @@ public static unsafe class GameImage
     /// Size of the host's code file: the second jumps, one per entry.
     /// </summary>
     private const int HostCodeSize = 0x10000;
-    private const int EntrySize = 16;
+    public const int EntrySize = 16;
 
     public static nint Base { get; private set; }
     public static string Folder { get; private set; } = "";

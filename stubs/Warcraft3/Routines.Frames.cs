@@ -594,7 +594,7 @@ public static unsafe partial class Routines
                     throw new InvalidOperationException($"The {slot} slot of {kind}'s table falls on another kind's {otherSlot} slot.");
             var offset = (int)GameImage.OffsetOf(cell);
             foreach (var entry in GameImage.Entries.Keys)
-                if (offset < entry + 16 && entry < offset + sizeof(nint))
+                if (offset < entry + GameImage.EntrySize && entry < offset + sizeof(nint))
                     throw new InvalidOperationException($"The {slot} slot of {kind}'s table falls on the entry {GameImage.Entries[entry].Name}.");
             frameTableSlots[cell] = slot;
             *(nint*)cell = function;
