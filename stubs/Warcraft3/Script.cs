@@ -14,7 +14,7 @@ namespace Warcraft3;
 public readonly record struct Code(int Id);
 
 /// <summary>
-/// The script's error codes, as the game's JASS error table lists them (Game.ErrorTable).
+/// The script's error codes, as the game's JASS error table lists them (Routines.errorTable).
 /// </summary>
 public enum ScriptError
 {
@@ -40,7 +40,7 @@ public sealed class Script
     private sealed record Function(string Name, int Code, string[] Parameters, List<(int Line, string Text)> Body);
 
     /// <summary>
-    /// Calls a native by name with script values, returning its script value; null when no native
+    /// Calls a native by name with script values, returning its script value; false when no native
     /// has that name.
     /// </summary>
     public delegate bool NativeCaller(string name, object?[] args, out object? result);
