@@ -6,8 +6,8 @@ using Warcraft3;
 namespace BRASANIA.Tests;
 
 /// <summary>
-/// The jobs of issue 6, each through BRASANIA's start as the stand-in game joins it (Lua map →
-/// natives → host), then the rules those jobs rest on.
+/// BRASANIA's scripting jobs, each through BRASANIA's start as the stand-in game joins it (Lua
+/// map → natives → host), then the rules those jobs rest on.
 /// </summary>
 public class ScriptingTests
 {
