@@ -12,7 +12,7 @@ end
 function main()
     print("[job 3] war3map.lua main runs (before the map script's main)")
 
-    -- Job 3: natives take and return integers, reals, booleans, strings and handles.
+    -- Natives take and return integers, reals, booleans, strings and handles.
     local p = Player(2)
     show("[job 3] GetPlayerId(Player(2))", GetPlayerId(p))
     show("[job 3] GetPlayerName(Player(2))", GetPlayerName(p))
@@ -32,7 +32,7 @@ function main()
     show("[job 3] GetUnitTypeId(Player(0)), a player where a unit is expected", GetUnitTypeId(Player(0)))
     show("[job 3] IsTriggerEnabled(CreateTrigger())", IsTriggerEnabled(CreateTrigger()))
 
-    -- Job 4: the sandbox.
+    -- The sandbox.
     show("[job 4] io.open", io.open)
     show("[job 4] os.execute", os.execute)
     show("[job 4] require", require)
@@ -45,7 +45,7 @@ function main()
     globals.x = 1.5
     show("[job 4] globals.x after globals.x = 1.5", globals.x)
 
-    -- Job 5: Lua functions passed as code run when the game runs them, and their result comes back.
+    -- Lua functions passed as code run when the game runs them, and their result comes back.
     local t = CreateTrigger()
     TriggerAddCondition(t, Condition(function()
         print("[job 5] the condition runs")
@@ -61,12 +61,12 @@ function main()
         print("[job 5] the timer's function runs; GetExpiredTimer(): " .. tostring(GetExpiredTimer()))
     end)
 
-    -- Job 8: textures without extension try .blp, then .tga; a _hd.w3mod: prefix is stripped.
+    -- Textures without extension try .blp, then .tga; a _hd.w3mod: prefix is stripped.
     show("[job 8] CreateImage(\"Textures\\\\Demo\", ...)", CreateImage("Textures\\Demo", 64, 64, 0, 0, 0, 0, 32, 32, 0, 1))
     show("[job 8] CreateImage(\"_hd.w3mod:Textures\\\\Sky\", ...)", CreateImage("_hd.w3mod:Textures\\Sky", 64, 64, 0, 0, 0, 0, 32, 32, 0, 1))
 
     -- Events the game raises. A key: the local player presses A at 3 s (input.txt); the game's input
-    -- observer event reaches BRASANIA's GameEvents callback first (job 9), which syncs it.
+    -- observer event reaches BRASANIA's GameEvents callback first, which syncs it.
     local keys = CreateTrigger()
     BlzTriggerRegisterPlayerKeyEvent(keys, Player(0), ConvertOsKeyType(0x41), 0, true)
     TriggerAddAction(keys, function()
