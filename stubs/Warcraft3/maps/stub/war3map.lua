@@ -1,4 +1,4 @@
 -- A map without scripts\war3map.j: the game reads scripts\war3map.stub.j instead.
 function main()
-    print("[job 6] war3map.lua main runs in a map without war3map.j")
+    print("[stub] war3map.lua main runs in a map without war3map.j")
 end
