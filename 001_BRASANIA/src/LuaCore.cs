@@ -57,10 +57,10 @@ namespace BRASANIA
         {
             var lua = FromIntPtr(luaState)!;
             int nargs = lua.GetTop();
-            int envateRef = 0;
+            int envRef = 0;
             // Ref pops the env argument from the top so the mode argument beneath it can be
             // replaced.
-            if (nargs == 4) envateRef = lua.Ref(LuaRegistry.Index);
+            if (nargs == 4) envRef = lua.Ref(LuaRegistry.Index);
             // Whatever mode is given, it is forced to "t", so only text chunks load.
             if (nargs == 3 || nargs == 4)
             {
@@ -68,7 +68,7 @@ namespace BRASANIA
                 lua.PushString("t");
             }
             // The env argument is pushed back on top of the stack after the new mode.
-            if (nargs == 4) lua.RawGetInteger(LuaRegistry.Index, envateRef);
+            if (nargs == 4) lua.RawGetInteger(LuaRegistry.Index, envRef);
             lua.RawGetInteger(LuaRegistry.Index, this.loadFunction);
             // The original load is moved beneath all arguments. Its two possible results are
             // returned unchanged.
