@@ -83,8 +83,8 @@ internal class Sync
         ReadCNetCommandSyncStoreIntegerHook.OriginalFunction(a1, message);
 
         // Ensure that the passed net command is processed. Other commands will otherwise also try to process the message repeatedly
-        const uint expectedCallerAddress = 655467;
-        if (message->EventId != expectedCallerAddress
+        const uint expectedEventId = 655467;
+        if (message->EventId != expectedEventId
             || message->CommandId != 107)
         {
             return; // Other native command wants to process this message
