@@ -923,12 +923,11 @@ internal class DzNatives
     }
 
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    private unsafe delegate void FrameSetEnablePrototype(CFrame* name, bool enable);
+    private unsafe delegate void FrameSetEnablePrototype(CFrame* frame, bool enable);
 
-    private unsafe void FrameSetEnable(CFrame* name, bool enable)
+    private unsafe void FrameSetEnable(CFrame* frame, bool enable)
     {
-        // The first parameter holds the frame pointer despite its name.
-        natives.FrameNatives.FrameSetEnable(name, enable);
+        natives.FrameNatives.FrameSetEnable(frame, enable);
     }
 
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
