@@ -57,10 +57,10 @@ internal unsafe class LuaGlobals
     {
         var lua = Lua.FromIntPtr(luaState);
 
-        var reqestedVariable = lua.ToString(2);
+        var requestedVariable = lua.ToString(2);
 
         // Unknown names read as 0 instead of nil.
-        if (values.TryGetValue(reqestedVariable, out float f))
+        if (values.TryGetValue(requestedVariable, out float f))
             lua.PushNumber((double)f);
         else lua.PushNumber(0d);
         return 1;
