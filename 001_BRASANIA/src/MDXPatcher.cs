@@ -47,7 +47,7 @@ internal partial class MDXPatcher
     private unsafe int LoadGEOS(SFile* file, int chunkSize, nint model, nint state)
     {
         // Reads the model's format version from 4-byte slot 234, byte offset 936.
-        version.Push(*(int*)((nint)model + 234 * 4));
+        version.Push(*(int*)(model + 234 * 4));
         int Result = LoadGEOSHook.OriginalFunction(file, chunkSize, model, state);
         version.Pop();
 
@@ -69,7 +69,7 @@ internal partial class MDXPatcher
 
     private unsafe int LoadMTLS(SFile* file, int chunkSize, nint model, nint state)
     {
-        version.Push(*(int*)((nint)model + 234 * 4));
+        version.Push(*(int*)(model + 234 * 4));
         int Result = LoadMTLSHook.OriginalFunction(file, chunkSize, model, state);
         version.Pop();
 

@@ -208,7 +208,7 @@ unsafe partial class InstanceAbility
                     break;
 
                 ++i;
-                ability = (CAbility*) next->Object;
+                ability = next->Object;
             }
         }
 

@@ -402,25 +402,25 @@ namespace BRASANIA.Natives.Ce
             if (gameUI == null) return;
             if (flag)
             {
-                FrameSetVisible((CFrame*)gameUI->ResourceBar, false);
-                FrameSetVisible((CFrame*)gameUI->UpperButtonBar, false);
-                FrameSetVisible((CFrame*)gameUI->TimeOfDayIndicator, false);
+                FrameSetVisible(gameUI->ResourceBar, false);
+                FrameSetVisible(gameUI->UpperButtonBar, false);
+                FrameSetVisible(gameUI->TimeOfDayIndicator, false);
 
-                FrameSetVisible((CFrame*)gameUI->SimpleConsole2, false);
-                FrameSetVisible((CFrame*)gameUI->SimpleConsole2, false);
+                FrameSetVisible(gameUI->SimpleConsole2, false);
+                FrameSetVisible(gameUI->SimpleConsole2, false);
                 FrameSetVisible((CFrame*)gameUI->PortraitButton, false);
-                FrameSetVisible((CFrame*)gameUI->Minimap, false);
+                FrameSetVisible(gameUI->Minimap, false);
             }
             else
             {
-                FrameSetVisible((CFrame*)gameUI->ResourceBar, true);
-                FrameSetVisible((CFrame*)gameUI->UpperButtonBar, true);
-                FrameSetVisible((CFrame*)gameUI->TimeOfDayIndicator, true);
+                FrameSetVisible(gameUI->ResourceBar, true);
+                FrameSetVisible(gameUI->UpperButtonBar, true);
+                FrameSetVisible(gameUI->TimeOfDayIndicator, true);
 
-                FrameSetVisible((CFrame*)gameUI->SimpleConsole2, true);
-                FrameSetVisible((CFrame*)gameUI->SimpleConsole2, true);
+                FrameSetVisible(gameUI->SimpleConsole2, true);
+                FrameSetVisible(gameUI->SimpleConsole2, true);
                 FrameSetVisible((CFrame*)gameUI->PortraitButton, true);
-                FrameSetVisible((CFrame*)gameUI->Minimap, true);
+                FrameSetVisible(gameUI->Minimap, true);
             }
         }
         /// <summary>

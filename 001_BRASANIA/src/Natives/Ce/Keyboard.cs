@@ -92,7 +92,7 @@ internal unsafe class Keyboard
                 "brasania::Keyboard",
                 "1",
                 "",
-                ((playerId << 24) | (int)@event->MetaKeys << 16 | (int)@event->Key)
+                ((playerId << 24) | (int)@event->MetaKeys << 16 | @event->Key)
             );
         });
 
@@ -108,7 +108,7 @@ internal unsafe class Keyboard
                 "brasania::Keyboard",
                 "2",
                 "",
-                ((playerId << 24) | (int)@event->MetaKeys << 16 | (int)@event->Key)
+                ((playerId << 24) | (int)@event->MetaKeys << 16 | @event->Key)
             );
         });
 
@@ -133,7 +133,7 @@ internal unsafe class Keyboard
                     char c = (char)(msg.Value & 65535);
 
                     triggerChar.Push(c);
-                    customEvents.DispatchPlayerEvent(Native.Player(playerId), (JassPlayerEvent)EVENT_PLAYER_KEY);
+                    customEvents.DispatchPlayerEvent(Native.Player(playerId), EVENT_PLAYER_KEY);
                     triggerChar.Pop();
                     break;
                 }
@@ -153,7 +153,7 @@ internal unsafe class Keyboard
                     this.triggerMetaKeys.Push(metaKeys);
                     this.triggerKey.Push(key);
                     this.triggerIsKeyDown.Push(true);
-                    customEvents.DispatchPlayerEvent(Native.Player(playerId), (JassPlayerEvent)EVENT_PLAYER_KEY_DOWN);
+                    customEvents.DispatchPlayerEvent(Native.Player(playerId), EVENT_PLAYER_KEY_DOWN);
                     this.triggerIsKeyDown.Pop();
                     this.triggerKey.Pop();
                     this.triggerMetaKeys.Pop();
@@ -176,7 +176,7 @@ internal unsafe class Keyboard
                     this.triggerMetaKeys.Push(metaKeys);
                     this.triggerKey.Push(key);
                     this.triggerIsKeyDown.Push(false);
-                    customEvents.DispatchPlayerEvent(Native.Player(playerId), (JassPlayerEvent)EVENT_PLAYER_KEY_UP);
+                    customEvents.DispatchPlayerEvent(Native.Player(playerId), EVENT_PLAYER_KEY_UP);
                     this.triggerIsKeyDown.Pop();
                     this.triggerKey.Pop();
                     this.triggerMetaKeys.Pop();
