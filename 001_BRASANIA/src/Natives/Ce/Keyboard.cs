@@ -74,7 +74,7 @@ internal unsafe class Keyboard
 
             sync.SendSyncData(
                 "brasania::Keyboard",
-                "0",
+                EVENT_PLAYER_KEY_ID,
                 "",
                 ((playerId << 24) | (int)@event->Char)
             );
@@ -90,7 +90,7 @@ internal unsafe class Keyboard
 
             sync.SendSyncData(
                 "brasania::Keyboard",
-                "1",
+                EVENT_PLAYER_KEY_DOWN_ID,
                 "",
                 ((playerId << 24) | (int)@event->MetaKeys << 16 | @event->Key)
             );
@@ -106,7 +106,7 @@ internal unsafe class Keyboard
 
             sync.SendSyncData(
                 "brasania::Keyboard",
-                "2",
+                EVENT_PLAYER_KEY_UP_ID,
                 "",
                 ((playerId << 24) | (int)@event->MetaKeys << 16 | @event->Key)
             );
@@ -119,7 +119,7 @@ internal unsafe class Keyboard
 
             switch (msg.MissionKey)
             {
-                case "0":
+                case EVENT_PLAYER_KEY_ID:
                 {
                     int playerId = msg.Value >> 24;
 
@@ -137,7 +137,7 @@ internal unsafe class Keyboard
                     triggerChar.Pop();
                     break;
                 }
-                case "1":
+                case EVENT_PLAYER_KEY_DOWN_ID:
                 {
                     int playerId = msg.Value >> 24;
                     if (playerId is < 0 or >= 28)
@@ -160,7 +160,7 @@ internal unsafe class Keyboard
 
                     break;
                 }
-                case "2":
+                case EVENT_PLAYER_KEY_UP_ID:
                 {
                     int playerId = msg.Value >> 24;
                     if (playerId is < 0 or >= 28)
