@@ -613,8 +613,7 @@ internal class LuaEngine : IScriptingEngine, IDisposable
             {
                 log.Verbose("{file} was loaded into Lua.", "Scripts/1.32.10.compat.j.lua");
 
-                var cs = lua.PCall(numberOfArgs: 0, numberOfResults: 0, messageHandlerIndex: 0);
-                if (cs != LuaStatus.OK)
+                if (lua.PCall(numberOfArgs: 0, numberOfResults: 0, messageHandlerIndex: 0) != LuaStatus.OK)
                 {
                     luaLog.Error(lua.ToString(-1));
                     lua.Pop(1);
@@ -674,8 +673,7 @@ internal class LuaEngine : IScriptingEngine, IDisposable
             if (status == LuaStatus.OK)
             {
                 log.Verbose("{file} was loaded into Lua.", "Scripts/common.j.lua");
-                var cs = lua.PCall(numberOfArgs: 0, numberOfResults: 0, messageHandlerIndex: 0);
-                if (cs != LuaStatus.OK)
+                if (lua.PCall(numberOfArgs: 0, numberOfResults: 0, messageHandlerIndex: 0) != LuaStatus.OK)
                 {
                     luaLog.Error(lua.ToString(-1));
                     lua.Pop(1);
@@ -731,8 +729,7 @@ internal class LuaEngine : IScriptingEngine, IDisposable
             if (status == LuaStatus.OK)
             {
                 log.Verbose("{file} was loaded into Lua.", "Scripts/Blizzard.j.lua");
-                var cs = lua.PCall(numberOfArgs: 0, numberOfResults: 0, messageHandlerIndex: 0);
-                if (cs != LuaStatus.OK)
+                if (lua.PCall(numberOfArgs: 0, numberOfResults: 0, messageHandlerIndex: 0) != LuaStatus.OK)
                 {
                     luaLog.Error(lua.ToString(-1));
                     lua.Pop(1);
@@ -760,8 +757,7 @@ internal class LuaEngine : IScriptingEngine, IDisposable
             if (status == LuaStatus.OK)
             {
                 log.Verbose("Loaded war3map.lua");
-                var cs = lua.PCall(numberOfArgs: 0, numberOfResults: 0, messageHandlerIndex: 0);
-                if (cs != LuaStatus.OK)
+                if (lua.PCall(numberOfArgs: 0, numberOfResults: 0, messageHandlerIndex: 0) != LuaStatus.OK)
                 {
                     luaLog.Error(lua.ToString(-1));
                     lua.Pop(1);

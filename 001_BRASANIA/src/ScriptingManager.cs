@@ -102,8 +102,7 @@ namespace BRASANIA
             if (natives.ContainsKey(name))
                 return;
 
-            var native = new NativeRegister(pName, pArguments, pFunction);
-            natives[name] = native;
+            natives[name] = new NativeRegister(pName, pArguments, pFunction);
         }
 
         void INativeBinder.BindNative<T>(T func, string prefix, string name, string args) {
@@ -114,8 +113,7 @@ namespace BRASANIA
             if (natives.ContainsKey(name))
                 return;
 
-            var native = new NativeRegister(name, args, func);
-            natives[name] = native;
+            natives[name] = new NativeRegister(name, args, func);
         }
 
 

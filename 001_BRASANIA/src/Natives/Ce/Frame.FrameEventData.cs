@@ -30,8 +30,7 @@ namespace BRASANIA.Natives.Ce
                     Lookup[key] = new FrameEventLookupData(new List<FrameEventData>(), ID);
                     LookupFrameID[ID] = key;
                 }
-                var data = Lookup[key];
-                data.eventData.Add(this);
+                Lookup[key].eventData.Add(this);
             }
 
             /// <summary>

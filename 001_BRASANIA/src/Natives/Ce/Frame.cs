@@ -146,16 +146,13 @@ namespace BRASANIA.Natives.Ce
             // half-initialised.
             InitializeFrameEvents(customEvents, gameEvents, sync);
 
-            nint cHeroBar__OnLayerUpdateHookAddress = CHeroBar.Addresses.CHeroBar__OnLayerUpdate;
             // Each hook is stored in a field so its OriginalFunction stays reachable and the hook
             // stays alive for as long as this object does.
-            cHeroBar__OnLayerUpdateHook = ReloadedHooks.Instance.CreateHook<CHeroBar.Raw.CHeroBarOnLayerUpdatePrototype>(CHeroBar__OnLayerUpdateHook, (long)cHeroBar__OnLayerUpdateHookAddress).Activate();
+            cHeroBar__OnLayerUpdateHook = ReloadedHooks.Instance.CreateHook<CHeroBar.Raw.CHeroBarOnLayerUpdatePrototype>(CHeroBar__OnLayerUpdateHook, (long)CHeroBar.Addresses.CHeroBar__OnLayerUpdate).Activate();
 
-            nint cPortraitButton__OnLayerUpdateHookAddress = CPortraitButton.Addresses.CPortraitButton__OnLayerUpdate;
-            cPortraitButton__OnLayerUpdateHook = ReloadedHooks.Instance.CreateHook<CPortraitButton.Raw.CPortraitButtonOnLayerUpdatePrototype>(CPortraitButton__OnLayerUpdateHook, (long)cPortraitButton__OnLayerUpdateHookAddress).Activate();
+            cPortraitButton__OnLayerUpdateHook = ReloadedHooks.Instance.CreateHook<CPortraitButton.Raw.CPortraitButtonOnLayerUpdatePrototype>(CPortraitButton__OnLayerUpdateHook, (long)CPortraitButton.Addresses.CPortraitButton__OnLayerUpdate).Activate();
 
-            nint setupGameUI__OnLayerUpdateHookAddress = Module.ToModule(6190064);
-            SetupGameUI = ReloadedHooks.Instance.CreateHook<SetupGameUIPrototype>(SetupGameUIHook, (long)setupGameUI__OnLayerUpdateHookAddress).Activate();
+            SetupGameUI = ReloadedHooks.Instance.CreateHook<SetupGameUIPrototype>(SetupGameUIHook, (long)Module.ToModule(6190064)).Activate();
 
             SetupMultiboardFrame = ReloadedHooks.Instance.CreateHook<SetupMultiboardFramePrototype>(SetupMultiboardFrameHook, (long)Module.ToModule(6242192)).Activate();
             ShowTimerDialogFrame = ReloadedHooks.Instance.CreateHook<SetupTimerDialogFramePrototype>(ShowTimerDialogFrameHook, (long)Module.ToModule(6201872)).Activate();

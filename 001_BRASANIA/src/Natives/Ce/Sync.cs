@@ -9,7 +9,6 @@ using BRASANIA.Warcraft3.Jass.Enums;
 using BRASANIA.Warcraft3.Jass.Primitives;
 using BRASANIA.Warcraft3.Jass.Types;
 using BRASANIA.Warcraft3.Net;
-using ILogger = Serilog.ILogger;
 
 namespace BRASANIA.Natives.Ce;
 
@@ -122,8 +121,7 @@ internal class Sync
         JassPlayer whichPlayer,
         JassStringArg prefixHandle, JassBoolean fromServer)
     {
-        ILogger logger = Serilog.Log.ForContext("SourceContext", "Sync");
-        logger.Warning("TriggerRegisterPlayerSyncEvent is not yet fully implemented.");
+        Serilog.Log.ForContext("SourceContext", "Sync").Warning("TriggerRegisterPlayerSyncEvent is not yet fully implemented.");
 
         return Native.TriggerRegisterPlayerEvent(whichTrigger, whichPlayer, EVENT_PLAYER_SYNC_DATA);
     }
