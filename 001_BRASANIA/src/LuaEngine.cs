@@ -82,7 +82,7 @@ internal class LuaEngine : IScriptingEngine, IDisposable
             var returnType = args[^1];
             if (returnType.Type == typeof(float))
             {
-                returnType = new { Type = typeof(int), Name = "real" }; //the wrapper returns this key.
+                returnType = new { Type = typeof(int), Name = nameof(JassTypes.real) }; //the wrapper returns this key.
             }
 
             args = args.Take(args.Count - 1).ToList(); //do not include return type.
