@@ -74,7 +74,7 @@ internal unsafe class Keyboard
 
             sync.SendSyncData(
                 "brasania::Keyboard",
-                "0",
+                EVENT_PLAYER_KEY_ID,
                 "",
                 ((playerId << 24) | (int)@event->Char)
             );
@@ -90,9 +90,9 @@ internal unsafe class Keyboard
 
             sync.SendSyncData(
                 "brasania::Keyboard",
-                "1",
+                EVENT_PLAYER_KEY_DOWN_ID,
                 "",
-                ((playerId << 24) | (int)@event->MetaKeys << 16 | (int)@event->Key)
+                ((playerId << 24) | (int)@event->MetaKeys << 16 | @event->Key)
             );
         });
 
@@ -106,9 +106,9 @@ internal unsafe class Keyboard
 
             sync.SendSyncData(
                 "brasania::Keyboard",
-                "2",
+                EVENT_PLAYER_KEY_UP_ID,
                 "",
-                ((playerId << 24) | (int)@event->MetaKeys << 16 | (int)@event->Key)
+                ((playerId << 24) | (int)@event->MetaKeys << 16 | @event->Key)
             );
         });
 
@@ -119,7 +119,7 @@ internal unsafe class Keyboard
 
             switch (msg.MissionKey)
             {
-                case "0":
+                case EVENT_PLAYER_KEY_ID:
                 {
                     int playerId = msg.Value >> 24;
 
@@ -133,11 +133,11 @@ internal unsafe class Keyboard
                     char c = (char)(msg.Value & 65535);
 
                     triggerChar.Push(c);
-                    customEvents.DispatchPlayerEvent(Native.Player(playerId), (JassPlayerEvent)EVENT_PLAYER_KEY);
+                    customEvents.DispatchPlayerEvent(Native.Player(playerId), EVENT_PLAYER_KEY);
                     triggerChar.Pop();
                     break;
                 }
-                case "1":
+                case EVENT_PLAYER_KEY_DOWN_ID:
                 {
                     int playerId = msg.Value >> 24;
                     if (playerId is < 0 or >= 28)
@@ -153,14 +153,14 @@ internal unsafe class Keyboard
                     this.triggerMetaKeys.Push(metaKeys);
                     this.triggerKey.Push(key);
                     this.triggerIsKeyDown.Push(true);
-                    customEvents.DispatchPlayerEvent(Native.Player(playerId), (JassPlayerEvent)EVENT_PLAYER_KEY_DOWN);
+                    customEvents.DispatchPlayerEvent(Native.Player(playerId), EVENT_PLAYER_KEY_DOWN);
                     this.triggerIsKeyDown.Pop();
                     this.triggerKey.Pop();
                     this.triggerMetaKeys.Pop();
 
                     break;
                 }
-                case "2":
+                case EVENT_PLAYER_KEY_UP_ID:
                 {
                     int playerId = msg.Value >> 24;
                     if (playerId is < 0 or >= 28)
@@ -176,7 +176,7 @@ internal unsafe class Keyboard
                     this.triggerMetaKeys.Push(metaKeys);
                     this.triggerKey.Push(key);
                     this.triggerIsKeyDown.Push(false);
-                    customEvents.DispatchPlayerEvent(Native.Player(playerId), (JassPlayerEvent)EVENT_PLAYER_KEY_UP);
+                    customEvents.DispatchPlayerEvent(Native.Player(playerId), EVENT_PLAYER_KEY_UP);
                     this.triggerIsKeyDown.Pop();
                     this.triggerKey.Pop();
                     this.triggerMetaKeys.Pop();

@@ -9,7 +9,6 @@ using BRASANIA.Warcraft3.Jass.Enums;
 using BRASANIA.Warcraft3.Jass.Primitives;
 using BRASANIA.Warcraft3.Jass.Types;
 using BRASANIA.Warcraft3.Net;
-using ILogger = Serilog.ILogger;
 
 namespace BRASANIA.Natives.Ce;
 
@@ -83,8 +82,8 @@ internal class Sync
         ReadCNetCommandSyncStoreIntegerHook.OriginalFunction(a1, message);
 
         // Ensure that the passed net command is processed. Other commands will otherwise also try to process the message repeatedly
-        const uint expectedCallerAddress = 655467;
-        if (message->EventId != expectedCallerAddress
+        const uint expectedEventId = 655467;
+        if (message->EventId != expectedEventId
             || message->CommandId != 107)
         {
             return; // Other native command wants to process this message
@@ -122,8 +121,7 @@ internal class Sync
         JassPlayer whichPlayer,
         JassStringArg prefixHandle, JassBoolean fromServer)
     {
-        ILogger logger = Serilog.Log.ForContext("SourceContext", "Sync");
-        logger.Warning("TriggerRegisterPlayerSyncEvent is not yet fully implemented.");
+        Serilog.Log.ForContext("SourceContext", "Sync").Warning("TriggerRegisterPlayerSyncEvent is not yet fully implemented.");
 
         return Native.TriggerRegisterPlayerEvent(whichTrigger, whichPlayer, EVENT_PLAYER_SYNC_DATA);
     }
