@@ -295,36 +295,36 @@ public static class War3
     /// </summary>
     public static class Addresses
     {
-        public static readonly nint GetCurrentLocale = (nint)Module.ToModule(0x431DF0);
-        public static readonly nint Free = (nint)Module.ToModule(0x45A0B0);
-        public static readonly nint GetThreadLocalObject = (nint)Module.ToModule(0x45DF90);
-        public static readonly nint StringToHandle = (nint)Module.ToModule(0x489CD0);
-        public static readonly nint BindGameNatives = (nint)Module.ToModule(0x49B3C0);
-        public static readonly nint ParseTags = (nint)Module.ToModule(0x5CEF30);
-        public static readonly nint EnumerateAgents = (nint)Module.ToModule(0x7F4BA0);
-        public static readonly nint RentJassInstanceIndex = (nint)Module.ToModule(0x8CC130);
-        public static readonly nint ReturnJassInstanceIndex = (nint)Module.ToModule(0x8CCF00);
-        public static readonly nint RunFunction = (nint)Module.ToModule(0x8CC230);
-        public static readonly nint BindNative = (nint)Module.ToModule(0x8CCC80);
-        public static readonly nint HandleToNativeString = (nint)Module.ToModule(0x8D3FE0);
-        public static readonly nint BindAiNatives = (nint)Module.ToModule(0xAB5FC0);
-        public static readonly nint ReadAllBytes = (nint)Module.ToModule(0x4593B0);
-        public static readonly nint FrameDefCreateFrame = (nint)Module.ToModule(0x8958B0);
-        public static readonly nint FrameDefCreateSimpleFrame = (nint)Module.ToModule(0x895970);
-        public static readonly nint CGameWar3Object = (nint)Module.ToModule(0x113B6F4);
-        public static readonly nint CGameUIObject = (nint)Module.ToModule(0x113D7F8);
-        public static readonly nint GetUnitFromHandle = (nint)Module.ToModule(0x483940);
-        public static readonly nint LoadTexture = (nint)Module.ToModule(0x87AA90);
-        public static readonly nint SpriteSetTexture = (nint)Module.ToModule(0x967800);
-        public static readonly nint CGameUIInitTooltip = (nint)Module.ToModule(0x5EC8E0);
-        public static readonly nint BASEFRAMEHASHNODE_GrowListArray = (nint)Module.ToModule(0x84A410);
-        public static readonly nint STRINGHASHNODE_GrowListArray = (nint)Module.ToModule(0x84AAA0);
-        public static readonly nint BASEFRAMEHASHNODE_HASHKEY_STR__Ptr = (nint)Module.ToModule(0x84BE90);
-        public static readonly nint BASEFRAMEHASHNODE_Inherit = (nint)Module.ToModule(0x8526D0);
-        public static readonly nint CopyNativeString = (nint)Module.ToModule(0x468D40);
-        public static readonly nint FrameHashTableList = (nint)Module.ToModule(0x1161D38);
-        public static readonly nint Float__Multiply = (nint)Module.ToModule(0x99FFE0);
-        public static readonly nint GetIsMultiplayer = (nint)Module.ToModule(0x5AD700);
+        public static readonly nint GetCurrentLocale = Module.ToModule(0x431DF0);
+        public static readonly nint Free = Module.ToModule(0x45A0B0);
+        public static readonly nint GetThreadLocalObject = Module.ToModule(0x45DF90);
+        public static readonly nint StringToHandle = Module.ToModule(0x489CD0);
+        public static readonly nint BindGameNatives = Module.ToModule(0x49B3C0);
+        public static readonly nint ParseTags = Module.ToModule(0x5CEF30);
+        public static readonly nint EnumerateAgents = Module.ToModule(0x7F4BA0);
+        public static readonly nint RentJassInstanceIndex = Module.ToModule(0x8CC130);
+        public static readonly nint ReturnJassInstanceIndex = Module.ToModule(0x8CCF00);
+        public static readonly nint RunFunction = Module.ToModule(0x8CC230);
+        public static readonly nint BindNative = Module.ToModule(0x8CCC80);
+        public static readonly nint HandleToNativeString = Module.ToModule(0x8D3FE0);
+        public static readonly nint BindAiNatives = Module.ToModule(0xAB5FC0);
+        public static readonly nint ReadAllBytes = Module.ToModule(0x4593B0);
+        public static readonly nint FrameDefCreateFrame = Module.ToModule(0x8958B0);
+        public static readonly nint FrameDefCreateSimpleFrame = Module.ToModule(0x895970);
+        public static readonly nint CGameWar3Object = Module.ToModule(0x113B6F4);
+        public static readonly nint CGameUIObject = Module.ToModule(0x113D7F8);
+        public static readonly nint GetUnitFromHandle = Module.ToModule(0x483940);
+        public static readonly nint LoadTexture = Module.ToModule(0x87AA90);
+        public static readonly nint SpriteSetTexture = Module.ToModule(0x967800);
+        public static readonly nint CGameUIInitTooltip = Module.ToModule(0x5EC8E0);
+        public static readonly nint BASEFRAMEHASHNODE_GrowListArray = Module.ToModule(0x84A410);
+        public static readonly nint STRINGHASHNODE_GrowListArray = Module.ToModule(0x84AAA0);
+        public static readonly nint BASEFRAMEHASHNODE_HASHKEY_STR__Ptr = Module.ToModule(0x84BE90);
+        public static readonly nint BASEFRAMEHASHNODE_Inherit = Module.ToModule(0x8526D0);
+        public static readonly nint CopyNativeString = Module.ToModule(0x468D40);
+        public static readonly nint FrameHashTableList = Module.ToModule(0x1161D38);
+        public static readonly nint Float__Multiply = Module.ToModule(0x99FFE0);
+        public static readonly nint GetIsMultiplayer = Module.ToModule(0x5AD700);
     }
 
 
