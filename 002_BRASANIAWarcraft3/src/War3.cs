@@ -155,7 +155,7 @@ public static class War3
             }
             // The top of the stack indexes into the thread-local instance table. The index is not
             // range-checked.
-            jassInstance = (Jass.JassInstance*)CurrentJassThreadLocal->JassInstances.Instances[jassInstanceIndices.Peek()];
+            jassInstance = CurrentJassThreadLocal->JassInstances.Instances[jassInstanceIndices.Peek()];
             if ((nint)jassInstance == 0) return null;
         }
         return Raw.HandleToNativeString.Invoke(jassInstance, handle);
@@ -175,7 +175,7 @@ public static class War3
                 Log.Error("Attempted to call {method} while no {jassInstance} was active.", nameof(StringToNativeString), nameof(Jass.JassInstance));
                 return null;
             }
-            jassInstance = (Jass.JassInstance*)CurrentJassThreadLocal->JassInstances.Instances[jassInstanceIndices.Peek()];
+            jassInstance = CurrentJassThreadLocal->JassInstances.Instances[jassInstanceIndices.Peek()];
             if ((nint)jassInstance == 0) return null;
         }
         // The text has to go through a handle first, because the engine resolves strings only from
