@@ -26,15 +26,15 @@ public static class War3
     {
         // The engine reads an ANSI path, so the string is copied into unmanaged memory that must
         // be freed once the call returns.
-        IntPtr p = Marshal.StringToHGlobalAnsi(path);
-        IntPtr r = IntPtr.Zero;
-        int s = 0;
-        // The engine writes the buffer pointer into r and the length into s. Only the pointer is
-        // returned; the size is discarded. If the engine writes nothing, r stays zero.
-        Raw.ReadAllBytes.Invoke(p, &r, &s, 1);
+        IntPtr ansiPath = Marshal.StringToHGlobalAnsi(path);
+        IntPtr data = IntPtr.Zero;
+        int size = 0;
+        // The engine writes the buffer pointer into data and the length into size. Only the pointer
+        // is returned; the size is discarded. If the engine writes nothing, data stays zero.
+        Raw.ReadAllBytes.Invoke(ansiPath, &data, &size, 1);
         // If the invoke throws, this line is skipped and the path buffer is not freed.
-        Marshal.FreeHGlobal(p);
-        return r;
+        Marshal.FreeHGlobal(ansiPath);
+        return data;
     }
 
     /// <summary>
@@ -44,20 +44,20 @@ public static class War3
     /// </summary>
     public static unsafe string? ReadAllText(string path)
     {
-        IntPtr p = Marshal.StringToHGlobalAnsi(path);
-        IntPtr r = IntPtr.Zero;
-        int s = 0;
+        IntPtr ansiPath = Marshal.StringToHGlobalAnsi(path);
+        IntPtr data = IntPtr.Zero;
+        int size = 0;
         try
         {
-            Raw.ReadAllBytes.Invoke(p, &r, &s, 1);
+            Raw.ReadAllBytes.Invoke(ansiPath, &data, &size, 1);
         }
         finally
         {
-            Marshal.FreeHGlobal(p);
+            Marshal.FreeHGlobal(ansiPath);
         }
-        if (r == IntPtr.Zero) return null;
-        var text = System.Text.Encoding.UTF8.GetString((byte*)r, s);
-        Free(r);
+        if (data == IntPtr.Zero) return null;
+        var text = System.Text.Encoding.UTF8.GetString((byte*)data, size);
+        Free(data);
         return text;
     }
 
