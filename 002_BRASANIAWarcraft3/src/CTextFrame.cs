@@ -176,9 +176,9 @@ namespace BRASANIA.Warcraft3
         {
             [Function(CallingConventions.MicrosoftThiscall)]
             [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-            public unsafe delegate int CFrameSetTextPrototype(CTextFrame* frame, nint text);
-            public static readonly CFrameSetTextPrototype CTextFrame__SetText =
-                Marshal.GetDelegateForFunctionPointer<CFrameSetTextPrototype>(Addresses.CTextFrame__SetText);
+            public unsafe delegate int CTextFrameSetTextPrototype(CTextFrame* frame, nint text);
+            public static readonly CTextFrameSetTextPrototype CTextFrame__SetText =
+                Marshal.GetDelegateForFunctionPointer<CTextFrameSetTextPrototype>(Addresses.CTextFrame__SetText);
 
             [Function(CallingConventions.MicrosoftThiscall)]
             [UnmanagedFunctionPointer(CallingConvention.ThisCall)]

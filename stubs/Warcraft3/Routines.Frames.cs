@@ -171,7 +171,7 @@ public static unsafe partial class Routines
         Entry(CFrame.Addresses.CFrame__GetTextSizeLimit, "CFrame::GetTextSizeLimit", new CFrame.Raw.CFrame__GetTextSizeLimitPrototype(frame => Get(frame, "GetTextSizeLimit", s => s.TextSizeLimit)));
 
         // The text frame's own routines serve text frames only.
-        Entry(CTextFrame.Addresses.CTextFrame__SetText, "CTextFrame::SetText", new CTextFrame.Raw.CFrameSetTextPrototype((frame, text) =>
+        Entry(CTextFrame.Addresses.CTextFrame__SetText, "CTextFrame::SetText", new CTextFrame.Raw.CTextFrameSetTextPrototype((frame, text) =>
         {
             if (TextFrameAt(frame, "SetText") is { } target) SetText(target, Marshal.PtrToStringUTF8(text));
             return 0;
