@@ -189,21 +189,17 @@ public static partial class Native
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         public delegate void BlzSetHeroProperNamePrototype(JassUnit whichUnit, JassStringArg name);
 
-        /// <summary>
-        /// Every item text setter names its string parameter "name", even when it sets a
-        /// description, tooltip or icon path. Go by the delegate name, not the parameter name.
-        /// </summary>
         [Function(CallingConventions.Cdecl)]
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate void BlzSetItemDescriptionPrototype(JassItem whichItem, JassStringArg name);
+        public delegate void BlzSetItemDescriptionPrototype(JassItem whichItem, JassStringArg description);
 
         [Function(CallingConventions.Cdecl)]
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate void BlzSetItemExtendedTooltipPrototype(JassItem whichItem, JassStringArg name);
+        public delegate void BlzSetItemExtendedTooltipPrototype(JassItem whichItem, JassStringArg extendedTooltip);
 
         [Function(CallingConventions.Cdecl)]
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate void BlzSetItemIconPathPrototype(JassItem whichItem, JassStringArg name);
+        public delegate void BlzSetItemIconPathPrototype(JassItem whichItem, JassStringArg iconPath);
 
         [Function(CallingConventions.Cdecl)]
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
@@ -211,7 +207,7 @@ public static partial class Native
 
         [Function(CallingConventions.Cdecl)]
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate void BlzSetItemTooltipPrototype(JassItem whichItem, JassStringArg name);
+        public delegate void BlzSetItemTooltipPrototype(JassItem whichItem, JassStringArg tooltip);
 
         [Function(CallingConventions.Cdecl)]
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]

@@ -51,10 +51,9 @@ public static unsafe partial class Native
         Native.Raw.BlzSetItemName.Invoke(whichItem, (JassStringArg)name);
     }
 
-    public static void BlzSetItemDescription(JassItem whichItem, string name)
+    public static void BlzSetItemDescription(JassItem whichItem, string description)
     {
-        // The parameter is named name, but it is passed as the item description.
-        Native.Raw.BlzSetItemDescription.Invoke(whichItem, (JassStringArg)name);
+        Native.Raw.BlzSetItemDescription.Invoke(whichItem, (JassStringArg)description);
     }
 
     public static string BlzGetItemDescription(JassItem whichItem)
@@ -64,9 +63,9 @@ public static unsafe partial class Native
         return (string)Native.Raw.BlzGetItemDescription.Invoke(whichItem);
     }
 
-    public static void BlzSetItemTooltip(JassItem whichItem, string name)
+    public static void BlzSetItemTooltip(JassItem whichItem, string tooltip)
     {
-        Native.Raw.BlzSetItemTooltip.Invoke(whichItem, (JassStringArg)name);
+        Native.Raw.BlzSetItemTooltip.Invoke(whichItem, (JassStringArg)tooltip);
     }
 
     public static string BlzGetItemTooltip(JassItem whichItem)
@@ -74,9 +73,9 @@ public static unsafe partial class Native
         return (string)Native.Raw.BlzGetItemTooltip.Invoke(whichItem);
     }
 
-    public static void BlzSetItemExtendedTooltip(JassItem whichItem, string name)
+    public static void BlzSetItemExtendedTooltip(JassItem whichItem, string extendedTooltip)
     {
-        Native.Raw.BlzSetItemExtendedTooltip.Invoke(whichItem, (JassStringArg)name);
+        Native.Raw.BlzSetItemExtendedTooltip.Invoke(whichItem, (JassStringArg)extendedTooltip);
     }
 
     public static string BlzGetItemExtendedTooltip(JassItem whichItem)
@@ -84,9 +83,9 @@ public static unsafe partial class Native
         return (string)Native.Raw.BlzGetItemExtendedTooltip.Invoke(whichItem);
     }
 
-    public static void BlzSetItemIconPath(JassItem whichItem, string name)
+    public static void BlzSetItemIconPath(JassItem whichItem, string iconPath)
     {
-        Native.Raw.BlzSetItemIconPath.Invoke(whichItem, (JassStringArg)name);
+        Native.Raw.BlzSetItemIconPath.Invoke(whichItem, (JassStringArg)iconPath);
     }
 
     public static string BlzGetItemIconPath(JassItem whichItem)
