@@ -26,15 +26,15 @@ public static class War3
     {
         // The engine reads an ANSI path, so the string is copied into unmanaged memory that must
         // be freed once the call returns.
-        IntPtr p = Marshal.StringToHGlobalAnsi(path);
-        IntPtr r = IntPtr.Zero;
-        int s = 0;
-        // The engine writes the buffer pointer into r and the length into s. Only the pointer is
-        // returned; the size is discarded. If the engine writes nothing, r stays zero.
-        Raw.ReadAllBytes.Invoke(p, &r, &s, 1);
+        IntPtr ansiPath = Marshal.StringToHGlobalAnsi(path);
+        IntPtr data = IntPtr.Zero;
+        int size = 0;
+        // The engine writes the buffer pointer into data and the length into size. Only the pointer
+        // is returned; the size is discarded. If the engine writes nothing, data stays zero.
+        Raw.ReadAllBytes.Invoke(ansiPath, &data, &size, 1);
         // If the invoke throws, this line is skipped and the path buffer is not freed.
-        Marshal.FreeHGlobal(p);
-        return r;
+        Marshal.FreeHGlobal(ansiPath);
+        return data;
     }
 
     /// <summary>
@@ -44,20 +44,20 @@ public static class War3
     /// </summary>
     public static unsafe string? ReadAllText(string path)
     {
-        IntPtr p = Marshal.StringToHGlobalAnsi(path);
-        IntPtr r = IntPtr.Zero;
-        int s = 0;
+        IntPtr ansiPath = Marshal.StringToHGlobalAnsi(path);
+        IntPtr data = IntPtr.Zero;
+        int size = 0;
         try
         {
-            Raw.ReadAllBytes.Invoke(p, &r, &s, 1);
+            Raw.ReadAllBytes.Invoke(ansiPath, &data, &size, 1);
         }
         finally
         {
-            Marshal.FreeHGlobal(p);
+            Marshal.FreeHGlobal(ansiPath);
         }
-        if (r == IntPtr.Zero) return null;
-        var text = System.Text.Encoding.UTF8.GetString((byte*)r, s);
-        Free(r);
+        if (data == IntPtr.Zero) return null;
+        var text = System.Text.Encoding.UTF8.GetString((byte*)data, size);
+        Free(data);
         return text;
     }
 
@@ -155,7 +155,7 @@ public static class War3
             }
             // The top of the stack indexes into the thread-local instance table. The index is not
             // range-checked.
-            jassInstance = (Jass.JassInstance*)CurrentJassThreadLocal->JassInstances.Instances[jassInstanceIndices.Peek()];
+            jassInstance = CurrentJassThreadLocal->JassInstances.Instances[jassInstanceIndices.Peek()];
             if ((nint)jassInstance == 0) return null;
         }
         return Raw.HandleToNativeString.Invoke(jassInstance, handle);
@@ -175,7 +175,7 @@ public static class War3
                 Log.Error("Attempted to call {method} while no {jassInstance} was active.", nameof(StringToNativeString), nameof(Jass.JassInstance));
                 return null;
             }
-            jassInstance = (Jass.JassInstance*)CurrentJassThreadLocal->JassInstances.Instances[jassInstanceIndices.Peek()];
+            jassInstance = CurrentJassThreadLocal->JassInstances.Instances[jassInstanceIndices.Peek()];
             if ((nint)jassInstance == 0) return null;
         }
         // The text has to go through a handle first, because the engine resolves strings only from
@@ -295,36 +295,36 @@ public static class War3
     /// </summary>
     public static class Addresses
     {
-        public static readonly nint GetCurrentLocale = (nint)Module.ToModule(0x431DF0);
-        public static readonly nint Free = (nint)Module.ToModule(0x45A0B0);
-        public static readonly nint GetThreadLocalObject = (nint)Module.ToModule(0x45DF90);
-        public static readonly nint StringToHandle = (nint)Module.ToModule(0x489CD0);
-        public static readonly nint BindGameNatives = (nint)Module.ToModule(0x49B3C0);
-        public static readonly nint ParseTags = (nint)Module.ToModule(0x5CEF30);
-        public static readonly nint EnumerateAgents = (nint)Module.ToModule(0x7F4BA0);
-        public static readonly nint RentJassInstanceIndex = (nint)Module.ToModule(0x8CC130);
-        public static readonly nint ReturnJassInstanceIndex = (nint)Module.ToModule(0x8CCF00);
-        public static readonly nint RunFunction = (nint)Module.ToModule(0x8CC230);
-        public static readonly nint BindNative = (nint)Module.ToModule(0x8CCC80);
-        public static readonly nint HandleToNativeString = (nint)Module.ToModule(0x8D3FE0);
-        public static readonly nint BindAiNatives = (nint)Module.ToModule(0xAB5FC0);
-        public static readonly nint ReadAllBytes = (nint)Module.ToModule(0x4593B0);
-        public static readonly nint FrameDefCreateFrame = (nint)Module.ToModule(0x8958B0);
-        public static readonly nint FrameDefCreateSimpleFrame = (nint)Module.ToModule(0x895970);
-        public static readonly nint CGameWar3Object = (nint)Module.ToModule(0x113B6F4);
-        public static readonly nint CGameUIObject = (nint)Module.ToModule(0x113D7F8);
-        public static readonly nint GetUnitFromHandle = (nint)Module.ToModule(0x483940);
-        public static readonly nint LoadTexture = (nint)Module.ToModule(0x87AA90);
-        public static readonly nint SpriteSetTexture = (nint)Module.ToModule(0x967800);
-        public static readonly nint CGameUIInitTooltip = (nint)Module.ToModule(0x5EC8E0);
-        public static readonly nint BASEFRAMEHASHNODE_GrowListArray = (nint)Module.ToModule(0x84A410);
-        public static readonly nint STRINGHASHNODE_GrowListArray = (nint)Module.ToModule(0x84AAA0);
-        public static readonly nint BASEFRAMEHASHNODE_HASHKEY_STR__Ptr = (nint)Module.ToModule(0x84BE90);
-        public static readonly nint BASEFRAMEHASHNODE_Inherit = (nint)Module.ToModule(0x8526D0);
-        public static readonly nint CopyNativeString = (nint)Module.ToModule(0x468D40);
-        public static readonly nint FrameHashTableList = (nint)Module.ToModule(0x1161D38);
-        public static readonly nint Float__Multiply = (nint)Module.ToModule(0x99FFE0);
-        public static readonly nint GetIsMultiplayer = (nint)Module.ToModule(0x5AD700);
+        public static readonly nint GetCurrentLocale = Module.ToModule(0x431DF0);
+        public static readonly nint Free = Module.ToModule(0x45A0B0);
+        public static readonly nint GetThreadLocalObject = Module.ToModule(0x45DF90);
+        public static readonly nint StringToHandle = Module.ToModule(0x489CD0);
+        public static readonly nint BindGameNatives = Module.ToModule(0x49B3C0);
+        public static readonly nint ParseTags = Module.ToModule(0x5CEF30);
+        public static readonly nint EnumerateAgents = Module.ToModule(0x7F4BA0);
+        public static readonly nint RentJassInstanceIndex = Module.ToModule(0x8CC130);
+        public static readonly nint ReturnJassInstanceIndex = Module.ToModule(0x8CCF00);
+        public static readonly nint RunFunction = Module.ToModule(0x8CC230);
+        public static readonly nint BindNative = Module.ToModule(0x8CCC80);
+        public static readonly nint HandleToNativeString = Module.ToModule(0x8D3FE0);
+        public static readonly nint BindAiNatives = Module.ToModule(0xAB5FC0);
+        public static readonly nint ReadAllBytes = Module.ToModule(0x4593B0);
+        public static readonly nint FrameDefCreateFrame = Module.ToModule(0x8958B0);
+        public static readonly nint FrameDefCreateSimpleFrame = Module.ToModule(0x895970);
+        public static readonly nint CGameWar3Object = Module.ToModule(0x113B6F4);
+        public static readonly nint CGameUIObject = Module.ToModule(0x113D7F8);
+        public static readonly nint GetUnitFromHandle = Module.ToModule(0x483940);
+        public static readonly nint LoadTexture = Module.ToModule(0x87AA90);
+        public static readonly nint SpriteSetTexture = Module.ToModule(0x967800);
+        public static readonly nint CGameUIInitTooltip = Module.ToModule(0x5EC8E0);
+        public static readonly nint BASEFRAMEHASHNODE_GrowListArray = Module.ToModule(0x84A410);
+        public static readonly nint STRINGHASHNODE_GrowListArray = Module.ToModule(0x84AAA0);
+        public static readonly nint BASEFRAMEHASHNODE_HASHKEY_STR__Ptr = Module.ToModule(0x84BE90);
+        public static readonly nint BASEFRAMEHASHNODE_Inherit = Module.ToModule(0x8526D0);
+        public static readonly nint CopyNativeString = Module.ToModule(0x468D40);
+        public static readonly nint FrameHashTableList = Module.ToModule(0x1161D38);
+        public static readonly nint Float__Multiply = Module.ToModule(0x99FFE0);
+        public static readonly nint GetIsMultiplayer = Module.ToModule(0x5AD700);
     }
 
 
