@@ -45,14 +45,12 @@ namespace BRASANIA
                 // With no extension, ".blp" is tried before ".tga"; for "Textures\\Foo",
                 // "Textures\\Foo.blp" is tried first.
                 if (ext == null || ext == string.Empty) {
-                    var blpPath = new BRASANIA.Warcraft3.SafeAnsiString(texturePath + ".blp");
+                    using var blpPath = new BRASANIA.Warcraft3.SafeAnsiString(texturePath + ".blp");
                     result = LoadTextureHook.OriginalFunction.Invoke(blpPath.DangerousGetHandle(), a2, a3, a4, a5);
-                    System.GC.KeepAlive(blpPath);
                     if (result != 0)
                         return result;
-                    var tgaPath = new BRASANIA.Warcraft3.SafeAnsiString(texturePath + ".tga");
+                    using var tgaPath = new BRASANIA.Warcraft3.SafeAnsiString(texturePath + ".tga");
                     result = LoadTextureHook.OriginalFunction.Invoke(tgaPath.DangerousGetHandle(), a2, a3, a4, a5);
-                    System.GC.KeepAlive(tgaPath);
                     if (result != 0)
                         return result;
                 }
@@ -66,10 +64,8 @@ namespace BRASANIA
                             // Recursing retries the extension guesses on the shortened path;
                             // "_hd.w3mod:Textures\\Foo" becomes "Textures\\Foo". Each level
                             // removes one prefix, so it stops.
-                            var strippedPath = new BRASANIA.Warcraft3.SafeAnsiString(texturePath.Substring(cascMod.Length));
-                            result = LoadTexture(strippedPath.DangerousGetHandle(), a2, a3, a4, a5);
-                            System.GC.KeepAlive(strippedPath);
-                            return result;
+                            using var strippedPath = new BRASANIA.Warcraft3.SafeAnsiString(texturePath.Substring(cascMod.Length));
+                            return LoadTexture(strippedPath.DangerousGetHandle(), a2, a3, a4, a5);
                         }
                     }
                 }

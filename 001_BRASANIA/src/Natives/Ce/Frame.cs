@@ -268,9 +268,8 @@ namespace BRASANIA.Natives.Ce
         {
             CGameUI* result = SetupGameUI.OriginalFunction(gameUI);
 
-            var backdropName = new SafeAnsiString("ConsoleUIBackdrop");
+            using var backdropName = new SafeAnsiString("ConsoleUIBackdrop");
             War3.FrameDefCreateFrame(backdropName.DangerousGetHandle(), GetOriginFrame(OriginFrame.WORLD_FRAME, 0), 0, 0, 0);
-            GC.KeepAlive(backdropName);
             return result;
         }
 
