@@ -5,11 +5,12 @@ namespace BRASANIA.Warcraft3;
 public static partial class VirtualFunctionTableTool
 {
     /// <summary>
-    /// Maps the first pointer-sized word of an engine object, its virtual function table address,
-    /// to a readable type name. Keys are absolute addresses, so they only match when the game
-    /// module loads at the base these values assume; any other base means every lookup misses.
+    /// Fills the table that maps the first pointer-sized word of an engine object, its virtual
+    /// function table address, to a readable type name. Keys are absolute addresses, so they only
+    /// match when the game module loads at the base these values assume; any other base means
+    /// every lookup misses.
     /// </summary>
-    private static Dictionary<int, string> KnownVirtualFunctionTables = new Dictionary<int, string>
+    static VirtualFunctionTableTool() => KnownVirtualFunctionTables = new Dictionary<int, string>
     {
       { 17320916, nameof(CGameUI) },
       { 17341752, "CGameUIFrameTooltip" },
